@@ -31,6 +31,37 @@ namespace VelroVel
         SPT
     }
 
+    /// <summary>
+    /// Full class names in the same order as ClassTypeShort, so a value converts between the two.
+    /// </summary>
+    public enum ClassType
+    {
+        Unknown,
+        Warrior,
+        Cleric,
+        Paladin,
+        Ranger,
+        ShadowKnight,
+        Druid,
+        Monk,
+        Bard,
+        Rogue,
+        Shaman,
+        Necromancer,
+        Wizard,
+        Magician,
+        Enchanter,
+        Beastlord,
+        Berserker,
+        MageAirPet,
+        MageEarthPet,
+        MageFirePet,
+        MageWaterPet,
+        BeastlordPet,
+        NecromancerPet,
+        ShamanPet
+    }
+
     public enum PartyType
     {
         Solo,

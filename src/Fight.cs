@@ -1370,7 +1370,7 @@ namespace VelroVel {
             List<double> HitRate = new List<double>() { 0 };
             List<int> CritCount = new List<int>() { 0 };
             List<double> CritRate = new List<double>() { 0 };
-            List<VelroVel.HealType> HealType = new List<VelroVel.HealType>() { VelroVel.HealType.Total };
+            List<global::HealType> HealType = new List<global::HealType>() { global::HealType.Total };
             int LookupIndex = -1;
             foreach (Heal CurrentHeal in IndividualHealerList[HealerNumber]) {
                 if (CurrentHeal.Healee == HealeeNumber || HealeeNumber == 0) {
@@ -1532,7 +1532,7 @@ namespace VelroVel {
             List<double> HitRate = new List<double>() { 0 };
             List<int> CritCount = new List<int>() { 0 };
             List<double> CritRate = new List<double>() { 0 };
-            List<VelroVel.HealType> HealType = new List<VelroVel.HealType>() { VelroVel.HealType.Total };
+            List<global::HealType> HealType = new List<global::HealType>() { global::HealType.Total };
             int LookupIndex = -1;
             foreach (Heal CurrentHeal in IndividualHealeeList[HealeeNumber]) {
                 if (CurrentHeal.Healer == HealerNumber || HealerNumber == 0) {
@@ -2267,7 +2267,7 @@ namespace VelroVel {
             return NewRow;
         }
         private void April_Fools_2019(List<System.Data.DataRow> DR, int ColumnNumber) {
-            Random R = new Random();
+            System.Random R = new System.Random();
             int Judge = R.Next(0, 100);
             List<int> Names = new List<int>();
 
@@ -2351,7 +2351,7 @@ namespace VelroVel {
         }
         public static string Shuffle(string str) {
             char[] array = str.ToCharArray();
-            Random rng = new Random();
+            System.Random rng = new System.Random();
             int n = array.Length;
             // Fisher-Yates shuffle. Each position from the end swaps with a random index at or
             // below it.
