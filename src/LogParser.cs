@@ -253,7 +253,8 @@ namespace VelroVel
                 Running = NewFight(Opponent);
                 ActiveFights[Opponent] = Running;
                 foreach (Spell Earlier in RecentSpells)
-                    Running.AddSpell(Earlier);
+                    if (Earlier.CastTime >= NewDamage.Time - Options.AddSpellsBeforeFightStart)
+                        Running.AddSpell(Earlier);
             }
 
             Running.AddDamage(NewDamage);
@@ -336,6 +337,9 @@ namespace VelroVel
             string Name = M.Groups[Group].Value;
             if (Name == "himself" || Name == "herself" || Name == "itself" || Name == "yourself")
                 Name = M.Groups["a"].Success ? M.Groups["a"].Value : "You";
+            // The log capitalises the first word of a line: "An orc pawn" is "an orc pawn"
+            if (Name.StartsWith("A ") || Name.StartsWith("An "))
+                Name = char.ToLower(Name[0]) + Name.Substring(1);
             return MainScreen.GetNumber(Name);
         }
 
@@ -521,7 +525,7 @@ namespace VelroVel
                 int Target, Killer = 1;
                 if (M.Groups["t"].Success)
                 {
-                    Target = MainScreen.GetNumber(M.Groups["t"].Value);
+                    Target = Number(M, "t");
                     Killer = MainScreen.PlayerNumber;
                 }
                 else if (M.Groups["t2"].Success)

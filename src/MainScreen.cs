@@ -109,7 +109,7 @@ namespace VelroVel
         private void CreateTables()
         {
             Type S = typeof(string), L = typeof(long), I = typeof(int), D = typeof(decimal), F = typeof(double), B = typeof(bool);
-            object[] OverviewDamage = { "Name", S, "Damage", L, "%", F, "Sec", L, "DPS", L, "SDPS", L, "Hits", L, "Max Hit", L, "Avg Hit", L, "Taken", L, "Max Taken", L, "Specials", S, "Class", S, "Rank", I };
+            object[] OverviewDamage = { "Name", S, "Damage", L, "%", typeof(float), "Sec", L, "DPS", L, "SDPS", L, "Hits", L, "Max Hit", L, "Avg Hit", L, "Taken", L, "Max Taken", L, "Specials", S, "Class", S, "Rank", I };
             DT_Overview_Damage_Combined = NewTable("Overview_Damage_Combined", OverviewDamage);
             DT_Overview_Damage_Individual = NewTable("Overview_Damage_Individual", OverviewDamage);
             DT_Overview_Healing = NewTable("Overview_Healing", "Name", S, "Actual", L, "Actual %", D, "AHPS", D, "SAHPS", D, "Full", L, "Full %", D, "FHPS", D, "SFHPS", D,
