@@ -47,6 +47,50 @@ namespace VelroVel
         private System.Windows.Forms.DataGridView DGV_Breakdown_Tanking;
         public System.Windows.Forms.ListView LV_Spells_Caster_Overview;
         public System.Windows.Forms.ListView LV_DamageMods;
+        private System.Windows.Forms.ListView LV_Damage_Players;
+        private System.Windows.Forms.TabControl TC_Damage;
+        private System.Windows.Forms.TabPage TP_Damage_Types;
+        private System.Windows.Forms.TabPage TP_Damage_DD;
+        private System.Windows.Forms.TabPage TP_Damage_DoTs;
+        private System.Windows.Forms.TabPage TP_Damage_Analysis;
+        private System.Windows.Forms.TabPage TP_Damage_Graph;
+        private System.Windows.Forms.TabPage TP_Damage_Hits;
+        private System.Windows.Forms.ListView LV_Type_Details;
+        private System.Windows.Forms.ListView LV_All_DoTs;
+        private System.Windows.Forms.ListView LV_DoTs;
+        private System.Windows.Forms.ListView LV_DoT_Hit_Counts;
+        private System.Windows.Forms.ComboBox DD_Analysis_Interval;
+        private System.Windows.Forms.ComboBox DD_Analysis_Format;
+        private System.Windows.Forms.ListView LV_Damage_Analysis;
+        private System.Windows.Forms.Panel P_Damage_Graph;
+        private System.Windows.Forms.ComboBox DD_Hit_Attack_Type;
+        private System.Windows.Forms.ComboBox DD_Hit_Crit_Type;
+        private System.Windows.Forms.Panel P_Hit_Graph;
+        private System.Windows.Forms.ListView LV_Healers;
+        private System.Windows.Forms.ListView LV_Healees;
+        private System.Windows.Forms.TabControl TC_Healing;
+        private System.Windows.Forms.TabPage TP_Healer;
+        private System.Windows.Forms.TabPage TP_Healee;
+        private System.Windows.Forms.TabPage TP_Heal_Over_Time;
+        private System.Windows.Forms.TabPage TP_Heal_Graph;
+        private System.Windows.Forms.ListView LV_Heal_Over_Time;
+        private System.Windows.Forms.Panel P_Heal_Graph;
+        private System.Windows.Forms.ListView LV_Tanks;
+        private System.Windows.Forms.TabControl TC_Tanking;
+        private System.Windows.Forms.TabPage TP_Tanking_Breakdown;
+        private System.Windows.Forms.TabPage TP_Tanking_Hits;
+        private System.Windows.Forms.TabPage TP_Tanking_Graph;
+        private System.Windows.Forms.TabPage TP_Tanking_Spread;
+        private System.Windows.Forms.ListView LV_Tanking_Attack_Types;
+        private System.Windows.Forms.ListView LV_Tanking_Hit_Counts;
+        private System.Windows.Forms.Panel P_Tank_Graph;
+        private System.Windows.Forms.ComboBox DD_Tank_Attack_Type;
+        private System.Windows.Forms.Panel P_Tank_Hit_Graph;
+        private System.Windows.Forms.TabControl TC_Spells;
+        private System.Windows.Forms.TabPage TP_Caster_Spells;
+        private System.Windows.Forms.TabPage TP_Caster_By_Time;
+        private System.Windows.Forms.ListView LV_Caster_Spells;
+        private System.Windows.Forms.ListView LV_Caster_By_Time;
         public System.Windows.Forms.Timer TMR_Auto_Backup;
         public System.Windows.Forms.Timer TMR_Delay_Send;
         private System.Windows.Forms.Timer TMR_Monitor;
@@ -115,6 +159,50 @@ namespace VelroVel
             this.DGV_Breakdown_Tanking = new System.Windows.Forms.DataGridView();
             this.LV_Spells_Caster_Overview = new System.Windows.Forms.ListView();
             this.LV_DamageMods = new System.Windows.Forms.ListView();
+            this.LV_Damage_Players = new System.Windows.Forms.ListView();
+            this.TC_Damage = new System.Windows.Forms.TabControl();
+            this.TP_Damage_Types = new System.Windows.Forms.TabPage();
+            this.TP_Damage_DD = new System.Windows.Forms.TabPage();
+            this.TP_Damage_DoTs = new System.Windows.Forms.TabPage();
+            this.TP_Damage_Analysis = new System.Windows.Forms.TabPage();
+            this.TP_Damage_Graph = new System.Windows.Forms.TabPage();
+            this.TP_Damage_Hits = new System.Windows.Forms.TabPage();
+            this.LV_Type_Details = new System.Windows.Forms.ListView();
+            this.LV_All_DoTs = new System.Windows.Forms.ListView();
+            this.LV_DoTs = new System.Windows.Forms.ListView();
+            this.LV_DoT_Hit_Counts = new System.Windows.Forms.ListView();
+            this.DD_Analysis_Interval = new System.Windows.Forms.ComboBox();
+            this.DD_Analysis_Format = new System.Windows.Forms.ComboBox();
+            this.LV_Damage_Analysis = new System.Windows.Forms.ListView();
+            this.P_Damage_Graph = new System.Windows.Forms.Panel();
+            this.DD_Hit_Attack_Type = new System.Windows.Forms.ComboBox();
+            this.DD_Hit_Crit_Type = new System.Windows.Forms.ComboBox();
+            this.P_Hit_Graph = new System.Windows.Forms.Panel();
+            this.LV_Healers = new System.Windows.Forms.ListView();
+            this.LV_Healees = new System.Windows.Forms.ListView();
+            this.TC_Healing = new System.Windows.Forms.TabControl();
+            this.TP_Healer = new System.Windows.Forms.TabPage();
+            this.TP_Healee = new System.Windows.Forms.TabPage();
+            this.TP_Heal_Over_Time = new System.Windows.Forms.TabPage();
+            this.TP_Heal_Graph = new System.Windows.Forms.TabPage();
+            this.LV_Heal_Over_Time = new System.Windows.Forms.ListView();
+            this.P_Heal_Graph = new System.Windows.Forms.Panel();
+            this.LV_Tanks = new System.Windows.Forms.ListView();
+            this.TC_Tanking = new System.Windows.Forms.TabControl();
+            this.TP_Tanking_Breakdown = new System.Windows.Forms.TabPage();
+            this.TP_Tanking_Hits = new System.Windows.Forms.TabPage();
+            this.TP_Tanking_Graph = new System.Windows.Forms.TabPage();
+            this.TP_Tanking_Spread = new System.Windows.Forms.TabPage();
+            this.LV_Tanking_Attack_Types = new System.Windows.Forms.ListView();
+            this.LV_Tanking_Hit_Counts = new System.Windows.Forms.ListView();
+            this.P_Tank_Graph = new System.Windows.Forms.Panel();
+            this.DD_Tank_Attack_Type = new System.Windows.Forms.ComboBox();
+            this.P_Tank_Hit_Graph = new System.Windows.Forms.Panel();
+            this.TC_Spells = new System.Windows.Forms.TabControl();
+            this.TP_Caster_Spells = new System.Windows.Forms.TabPage();
+            this.TP_Caster_By_Time = new System.Windows.Forms.TabPage();
+            this.LV_Caster_Spells = new System.Windows.Forms.ListView();
+            this.LV_Caster_By_Time = new System.Windows.Forms.ListView();
             this.TMR_Auto_Backup = new System.Windows.Forms.Timer(this.components);
             this.TMR_Delay_Send = new System.Windows.Forms.Timer(this.components);
             this.TMR_Monitor = new System.Windows.Forms.Timer(this.components);
@@ -314,9 +402,8 @@ namespace VelroVel
             this.TP_Damage.Name = "TP_Damage";
             this.TP_Damage.Text = "Damage";
             this.TP_Damage.UseVisualStyleBackColor = true;
-            this.TP_Damage.Controls.Add(this.DGV_Breakdown_DD_Details);
-            this.TP_Damage.Controls.Add(this.DGV_Breakdown_DD);
             this.DGV_Breakdown_DD.Dock = System.Windows.Forms.DockStyle.Top;
+            this.DGV_Breakdown_DD.SelectionChanged += new System.EventHandler(this.DGV_Breakdown_DD_SelectionChanged);
             this.DGV_Breakdown_DD.Height = 260;
             this.DGV_Breakdown_DD.Name = "DGV_Breakdown_DD";
             this.DGV_Breakdown_DD_Details.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -327,18 +414,15 @@ namespace VelroVel
             this.TP_Healing.Name = "TP_Healing";
             this.TP_Healing.Text = "Healing";
             this.TP_Healing.UseVisualStyleBackColor = true;
-            this.TP_Healing.Controls.Add(this.DGV_Breakdown_Healee_Spells);
-            this.TP_Healing.Controls.Add(this.DGV_Breakdown_Healee_Healers);
-            this.TP_Healing.Controls.Add(this.DGV_Breakdown_Healer_Spells);
-            this.TP_Healing.Controls.Add(this.DGV_Breakdown_Healer_Healees);
             this.DGV_Breakdown_Healer_Healees.Dock = System.Windows.Forms.DockStyle.Top;
-            this.DGV_Breakdown_Healer_Healees.Height = 150;
+            this.DGV_Breakdown_Healer_Healees.SelectionChanged += new System.EventHandler(this.DGV_Breakdown_Healer_Healees_SelectionChanged);
+            this.DGV_Breakdown_Healer_Healees.Height = 220;
             this.DGV_Breakdown_Healer_Healees.Name = "DGV_Breakdown_Healer_Healees";
-            this.DGV_Breakdown_Healer_Spells.Dock = System.Windows.Forms.DockStyle.Top;
-            this.DGV_Breakdown_Healer_Spells.Height = 150;
+            this.DGV_Breakdown_Healer_Spells.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_Breakdown_Healer_Spells.Name = "DGV_Breakdown_Healer_Spells";
             this.DGV_Breakdown_Healee_Healers.Dock = System.Windows.Forms.DockStyle.Top;
-            this.DGV_Breakdown_Healee_Healers.Height = 150;
+            this.DGV_Breakdown_Healee_Healers.SelectionChanged += new System.EventHandler(this.DGV_Breakdown_Healee_Healers_SelectionChanged);
+            this.DGV_Breakdown_Healee_Healers.Height = 220;
             this.DGV_Breakdown_Healee_Healers.Name = "DGV_Breakdown_Healee_Healers";
             this.DGV_Breakdown_Healee_Spells.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_Breakdown_Healee_Spells.Name = "DGV_Breakdown_Healee_Spells";
@@ -348,7 +432,6 @@ namespace VelroVel
             this.TP_Tanking.Name = "TP_Tanking";
             this.TP_Tanking.Text = "Tanking";
             this.TP_Tanking.UseVisualStyleBackColor = true;
-            this.TP_Tanking.Controls.Add(this.DGV_Breakdown_Tanking);
             this.DGV_Breakdown_Tanking.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV_Breakdown_Tanking.Name = "DGV_Breakdown_Tanking";
             // 
@@ -357,7 +440,6 @@ namespace VelroVel
             this.TP_Spells.Name = "TP_Spells";
             this.TP_Spells.Text = "Spells";
             this.TP_Spells.UseVisualStyleBackColor = true;
-            this.TP_Spells.Controls.Add(this.LV_Spells_Caster_Overview);
             // 
             // LV_Spells_Caster_Overview
             // 
@@ -369,11 +451,451 @@ namespace VelroVel
             this.LV_Spells_Caster_Overview.Columns.Add("Resists", 55);
             this.LV_Spells_Caster_Overview.Columns.Add("Reflects", 55);
             this.LV_Spells_Caster_Overview.Columns.Add("Blocked", 55);
-            this.LV_Spells_Caster_Overview.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Spells_Caster_Overview.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LV_Spells_Caster_Overview.Height = 220;
+            this.LV_Spells_Caster_Overview.SelectedIndexChanged += new System.EventHandler(this.LV_Spells_Caster_Overview_SelectedIndexChanged);
             this.LV_Spells_Caster_Overview.FullRowSelect = true;
             this.LV_Spells_Caster_Overview.HideSelection = false;
             this.LV_Spells_Caster_Overview.Name = "LV_Spells_Caster_Overview";
             this.LV_Spells_Caster_Overview.View = System.Windows.Forms.View.Details;
+            // 
+            // TP_Damage
+            // 
+            this.TP_Damage.Controls.Add(this.TC_Damage);
+            this.TP_Damage.Controls.Add(this.LV_Damage_Players);
+            // 
+            // LV_Damage_Players
+            // 
+            this.LV_Damage_Players.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Damage_Players.FullRowSelect = true;
+            this.LV_Damage_Players.HideSelection = false;
+            this.LV_Damage_Players.MultiSelect = true;
+            this.LV_Damage_Players.Name = "LV_Damage_Players";
+            this.LV_Damage_Players.View = System.Windows.Forms.View.Details;
+            this.LV_Damage_Players.Dock = System.Windows.Forms.DockStyle.Left;
+            this.LV_Damage_Players.Width = 170;
+            this.LV_Damage_Players.Columns.Add("Attacker", 150);
+            this.LV_Damage_Players.SelectedIndexChanged += new System.EventHandler(this.LV_Damage_Players_SelectedIndexChanged);
+            // 
+            // TC_Damage
+            // 
+            this.TC_Damage.Controls.Add(this.TP_Damage_Types);
+            this.TC_Damage.Controls.Add(this.TP_Damage_DD);
+            this.TC_Damage.Controls.Add(this.TP_Damage_DoTs);
+            this.TC_Damage.Controls.Add(this.TP_Damage_Analysis);
+            this.TC_Damage.Controls.Add(this.TP_Damage_Graph);
+            this.TC_Damage.Controls.Add(this.TP_Damage_Hits);
+            this.TC_Damage.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TC_Damage.Name = "TC_Damage";
+            this.TC_Damage.SelectedIndex = 0;
+            // 
+            // TP_Damage_Types
+            // 
+            this.TP_Damage_Types.Controls.Add(this.LV_Type_Details);
+            this.TP_Damage_Types.Name = "TP_Damage_Types";
+            this.TP_Damage_Types.Text = "Types";
+            this.TP_Damage_Types.UseVisualStyleBackColor = true;
+            // 
+            // TP_Damage_DD
+            // 
+            this.TP_Damage_DD.Controls.Add(this.DGV_Breakdown_DD_Details);
+            this.TP_Damage_DD.Controls.Add(this.DGV_Breakdown_DD);
+            this.TP_Damage_DD.Name = "TP_Damage_DD";
+            this.TP_Damage_DD.Text = "Direct Damage";
+            this.TP_Damage_DD.UseVisualStyleBackColor = true;
+            // 
+            // TP_Damage_DoTs
+            // 
+            this.TP_Damage_DoTs.Controls.Add(this.LV_DoT_Hit_Counts);
+            this.TP_Damage_DoTs.Controls.Add(this.LV_DoTs);
+            this.TP_Damage_DoTs.Controls.Add(this.LV_All_DoTs);
+            this.TP_Damage_DoTs.Name = "TP_Damage_DoTs";
+            this.TP_Damage_DoTs.Text = "DoTs";
+            this.TP_Damage_DoTs.UseVisualStyleBackColor = true;
+            // 
+            // TP_Damage_Analysis
+            // 
+            this.TP_Damage_Analysis.Controls.Add(this.LV_Damage_Analysis);
+            this.TP_Damage_Analysis.Controls.Add(this.DD_Analysis_Interval);
+            this.TP_Damage_Analysis.Controls.Add(this.DD_Analysis_Format);
+            this.TP_Damage_Analysis.Name = "TP_Damage_Analysis";
+            this.TP_Damage_Analysis.Padding = new System.Windows.Forms.Padding(0, 28, 0, 0);
+            this.TP_Damage_Analysis.Text = "Analysis";
+            this.TP_Damage_Analysis.UseVisualStyleBackColor = true;
+            // 
+            // TP_Damage_Graph
+            // 
+            this.TP_Damage_Graph.Controls.Add(this.P_Damage_Graph);
+            this.TP_Damage_Graph.Name = "TP_Damage_Graph";
+            this.TP_Damage_Graph.Text = "Graph";
+            this.TP_Damage_Graph.UseVisualStyleBackColor = true;
+            // 
+            // TP_Damage_Hits
+            // 
+            this.TP_Damage_Hits.Controls.Add(this.P_Hit_Graph);
+            this.TP_Damage_Hits.Controls.Add(this.DD_Hit_Attack_Type);
+            this.TP_Damage_Hits.Controls.Add(this.DD_Hit_Crit_Type);
+            this.TP_Damage_Hits.Name = "TP_Damage_Hits";
+            this.TP_Damage_Hits.Padding = new System.Windows.Forms.Padding(0, 28, 0, 0);
+            this.TP_Damage_Hits.Text = "Hit Spread";
+            this.TP_Damage_Hits.UseVisualStyleBackColor = true;
+            // 
+            // LV_Type_Details
+            // 
+            this.LV_Type_Details.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Type_Details.FullRowSelect = true;
+            this.LV_Type_Details.HideSelection = false;
+            this.LV_Type_Details.MultiSelect = false;
+            this.LV_Type_Details.Name = "LV_Type_Details";
+            this.LV_Type_Details.View = System.Windows.Forms.View.Details;
+            // 
+            // LV_All_DoTs
+            // 
+            this.LV_All_DoTs.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_All_DoTs.FullRowSelect = true;
+            this.LV_All_DoTs.HideSelection = false;
+            this.LV_All_DoTs.MultiSelect = false;
+            this.LV_All_DoTs.Name = "LV_All_DoTs";
+            this.LV_All_DoTs.View = System.Windows.Forms.View.Details;
+            this.LV_All_DoTs.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LV_All_DoTs.Height = 130;
+            // 
+            // LV_DoTs
+            // 
+            this.LV_DoTs.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_DoTs.FullRowSelect = true;
+            this.LV_DoTs.HideSelection = false;
+            this.LV_DoTs.MultiSelect = false;
+            this.LV_DoTs.Name = "LV_DoTs";
+            this.LV_DoTs.View = System.Windows.Forms.View.Details;
+            this.LV_DoTs.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LV_DoTs.Height = 160;
+            this.LV_DoTs.SelectedIndexChanged += new System.EventHandler(this.LV_DoTs_SelectedIndexChanged);
+            // 
+            // LV_DoT_Hit_Counts
+            // 
+            this.LV_DoT_Hit_Counts.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_DoT_Hit_Counts.FullRowSelect = true;
+            this.LV_DoT_Hit_Counts.HideSelection = false;
+            this.LV_DoT_Hit_Counts.MultiSelect = false;
+            this.LV_DoT_Hit_Counts.Name = "LV_DoT_Hit_Counts";
+            this.LV_DoT_Hit_Counts.View = System.Windows.Forms.View.Details;
+            this.LV_DoT_Hit_Counts.Columns.Add("Tick", 45);
+            this.LV_DoT_Hit_Counts.Columns.Add("Damage", 70);
+            this.LV_DoT_Hit_Counts.Columns.Add("Hits", 45);
+            this.LV_DoT_Hit_Counts.Columns.Add("Crits", 45);
+            this.LV_DoT_Hit_Counts.Columns.Add("Lucky", 45);
+            this.LV_DoT_Hit_Counts.Columns.Add("Twincasts", 65);
+            this.LV_DoT_Hit_Counts.Columns.Add("Time", 130);
+            // 
+            // DD_Analysis_Interval
+            // 
+            this.DD_Analysis_Interval.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.DD_Analysis_Interval.Location = new System.Drawing.Point(3, 3);
+            this.DD_Analysis_Interval.Name = "DD_Analysis_Interval";
+            this.DD_Analysis_Interval.Size = new System.Drawing.Size(110, 21);
+            this.DD_Analysis_Interval.Items.AddRange(new object[] { "1", "5", "6", "10", "12", "30", "60" });
+            this.DD_Analysis_Interval.SelectedIndex = 2;
+            this.DD_Analysis_Interval.SelectedIndexChanged += new System.EventHandler(this.DD_Analysis_SelectedIndexChanged);
+            // 
+            // DD_Analysis_Format
+            // 
+            this.DD_Analysis_Format.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.DD_Analysis_Format.Location = new System.Drawing.Point(120, 3);
+            this.DD_Analysis_Format.Name = "DD_Analysis_Format";
+            this.DD_Analysis_Format.Size = new System.Drawing.Size(110, 21);
+            this.DD_Analysis_Format.Items.AddRange(new object[] { "Split", "Running" });
+            this.DD_Analysis_Format.SelectedIndex = 0;
+            this.DD_Analysis_Format.SelectedIndexChanged += new System.EventHandler(this.DD_Analysis_SelectedIndexChanged);
+            // 
+            // LV_Damage_Analysis
+            // 
+            this.LV_Damage_Analysis.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Damage_Analysis.FullRowSelect = true;
+            this.LV_Damage_Analysis.HideSelection = false;
+            this.LV_Damage_Analysis.MultiSelect = false;
+            this.LV_Damage_Analysis.Name = "LV_Damage_Analysis";
+            this.LV_Damage_Analysis.View = System.Windows.Forms.View.Details;
+            // 
+            // P_Damage_Graph
+            // 
+            this.P_Damage_Graph.BackColor = System.Drawing.Color.White;
+            this.P_Damage_Graph.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.P_Damage_Graph.Name = "P_Damage_Graph";
+            this.P_Damage_Graph.Paint += new System.Windows.Forms.PaintEventHandler(this.P_Damage_Graph_Paint);
+            // 
+            // DD_Hit_Attack_Type
+            // 
+            this.DD_Hit_Attack_Type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.DD_Hit_Attack_Type.Location = new System.Drawing.Point(3, 3);
+            this.DD_Hit_Attack_Type.Name = "DD_Hit_Attack_Type";
+            this.DD_Hit_Attack_Type.Size = new System.Drawing.Size(110, 21);
+            this.DD_Hit_Attack_Type.SelectedIndexChanged += new System.EventHandler(this.DD_Hit_Attack_Type_SelectedIndexChanged);
+            // 
+            // DD_Hit_Crit_Type
+            // 
+            this.DD_Hit_Crit_Type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.DD_Hit_Crit_Type.Location = new System.Drawing.Point(120, 3);
+            this.DD_Hit_Crit_Type.Name = "DD_Hit_Crit_Type";
+            this.DD_Hit_Crit_Type.Size = new System.Drawing.Size(110, 21);
+            this.DD_Hit_Crit_Type.SelectedIndexChanged += new System.EventHandler(this.DD_Hit_Crit_Type_SelectedIndexChanged);
+            // 
+            // P_Hit_Graph
+            // 
+            this.P_Hit_Graph.BackColor = System.Drawing.Color.White;
+            this.P_Hit_Graph.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.P_Hit_Graph.Name = "P_Hit_Graph";
+            this.P_Hit_Graph.Paint += new System.Windows.Forms.PaintEventHandler(this.P_Hit_Graph_Paint);
+            // 
+            // TP_Healing
+            // 
+            this.TP_Healing.Controls.Add(this.TC_Healing);
+            this.TP_Healing.Controls.Add(this.LV_Healees);
+            this.TP_Healing.Controls.Add(this.LV_Healers);
+            // 
+            // LV_Healers
+            // 
+            this.LV_Healers.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Healers.FullRowSelect = true;
+            this.LV_Healers.HideSelection = false;
+            this.LV_Healers.MultiSelect = false;
+            this.LV_Healers.Name = "LV_Healers";
+            this.LV_Healers.View = System.Windows.Forms.View.Details;
+            this.LV_Healers.Dock = System.Windows.Forms.DockStyle.Left;
+            this.LV_Healers.Width = 140;
+            this.LV_Healers.Columns.Add("Healer", 120);
+            this.LV_Healers.SelectedIndexChanged += new System.EventHandler(this.LV_Healers_SelectedIndexChanged);
+            // 
+            // LV_Healees
+            // 
+            this.LV_Healees.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Healees.FullRowSelect = true;
+            this.LV_Healees.HideSelection = false;
+            this.LV_Healees.MultiSelect = false;
+            this.LV_Healees.Name = "LV_Healees";
+            this.LV_Healees.View = System.Windows.Forms.View.Details;
+            this.LV_Healees.Dock = System.Windows.Forms.DockStyle.Left;
+            this.LV_Healees.Width = 140;
+            this.LV_Healees.Columns.Add("Healee", 120);
+            this.LV_Healees.SelectedIndexChanged += new System.EventHandler(this.LV_Healees_SelectedIndexChanged);
+            // 
+            // TC_Healing
+            // 
+            this.TC_Healing.Controls.Add(this.TP_Healer);
+            this.TC_Healing.Controls.Add(this.TP_Healee);
+            this.TC_Healing.Controls.Add(this.TP_Heal_Over_Time);
+            this.TC_Healing.Controls.Add(this.TP_Heal_Graph);
+            this.TC_Healing.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TC_Healing.Name = "TC_Healing";
+            this.TC_Healing.SelectedIndex = 0;
+            // 
+            // TP_Healer
+            // 
+            this.TP_Healer.Controls.Add(this.DGV_Breakdown_Healer_Spells);
+            this.TP_Healer.Controls.Add(this.DGV_Breakdown_Healer_Healees);
+            this.TP_Healer.Name = "TP_Healer";
+            this.TP_Healer.Text = "By Healer";
+            this.TP_Healer.UseVisualStyleBackColor = true;
+            // 
+            // TP_Healee
+            // 
+            this.TP_Healee.Controls.Add(this.DGV_Breakdown_Healee_Spells);
+            this.TP_Healee.Controls.Add(this.DGV_Breakdown_Healee_Healers);
+            this.TP_Healee.Name = "TP_Healee";
+            this.TP_Healee.Text = "By Healee";
+            this.TP_Healee.UseVisualStyleBackColor = true;
+            // 
+            // TP_Heal_Over_Time
+            // 
+            this.TP_Heal_Over_Time.Controls.Add(this.LV_Heal_Over_Time);
+            this.TP_Heal_Over_Time.Name = "TP_Heal_Over_Time";
+            this.TP_Heal_Over_Time.Text = "Heals Over Time";
+            this.TP_Heal_Over_Time.UseVisualStyleBackColor = true;
+            // 
+            // TP_Heal_Graph
+            // 
+            this.TP_Heal_Graph.Controls.Add(this.P_Heal_Graph);
+            this.TP_Heal_Graph.Name = "TP_Heal_Graph";
+            this.TP_Heal_Graph.Text = "Graph";
+            this.TP_Heal_Graph.UseVisualStyleBackColor = true;
+            // 
+            // LV_Heal_Over_Time
+            // 
+            this.LV_Heal_Over_Time.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Heal_Over_Time.FullRowSelect = true;
+            this.LV_Heal_Over_Time.HideSelection = false;
+            this.LV_Heal_Over_Time.MultiSelect = false;
+            this.LV_Heal_Over_Time.Name = "LV_Heal_Over_Time";
+            this.LV_Heal_Over_Time.View = System.Windows.Forms.View.Details;
+            this.LV_Heal_Over_Time.Columns.Add("Second", 60);
+            this.LV_Heal_Over_Time.Columns.Add("Healer", 120);
+            this.LV_Heal_Over_Time.Columns.Add("Actual", 80);
+            // 
+            // P_Heal_Graph
+            // 
+            this.P_Heal_Graph.BackColor = System.Drawing.Color.White;
+            this.P_Heal_Graph.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.P_Heal_Graph.Name = "P_Heal_Graph";
+            this.P_Heal_Graph.Paint += new System.Windows.Forms.PaintEventHandler(this.P_Heal_Graph_Paint);
+            // 
+            // TP_Tanking
+            // 
+            this.TP_Tanking.Controls.Add(this.TC_Tanking);
+            this.TP_Tanking.Controls.Add(this.LV_Tanks);
+            // 
+            // LV_Tanks
+            // 
+            this.LV_Tanks.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Tanks.FullRowSelect = true;
+            this.LV_Tanks.HideSelection = false;
+            this.LV_Tanks.MultiSelect = false;
+            this.LV_Tanks.Name = "LV_Tanks";
+            this.LV_Tanks.View = System.Windows.Forms.View.Details;
+            this.LV_Tanks.Dock = System.Windows.Forms.DockStyle.Left;
+            this.LV_Tanks.Width = 150;
+            this.LV_Tanks.Columns.Add("Tank", 130);
+            this.LV_Tanks.SelectedIndexChanged += new System.EventHandler(this.LV_Tanks_SelectedIndexChanged);
+            // 
+            // TC_Tanking
+            // 
+            this.TC_Tanking.Controls.Add(this.TP_Tanking_Breakdown);
+            this.TC_Tanking.Controls.Add(this.TP_Tanking_Hits);
+            this.TC_Tanking.Controls.Add(this.TP_Tanking_Graph);
+            this.TC_Tanking.Controls.Add(this.TP_Tanking_Spread);
+            this.TC_Tanking.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TC_Tanking.Name = "TC_Tanking";
+            this.TC_Tanking.SelectedIndex = 0;
+            // 
+            // TP_Tanking_Breakdown
+            // 
+            this.TP_Tanking_Breakdown.Controls.Add(this.DGV_Breakdown_Tanking);
+            this.TP_Tanking_Breakdown.Name = "TP_Tanking_Breakdown";
+            this.TP_Tanking_Breakdown.Text = "Breakdown";
+            this.TP_Tanking_Breakdown.UseVisualStyleBackColor = true;
+            // 
+            // TP_Tanking_Hits
+            // 
+            this.TP_Tanking_Hits.Controls.Add(this.LV_Tanking_Hit_Counts);
+            this.TP_Tanking_Hits.Controls.Add(this.LV_Tanking_Attack_Types);
+            this.TP_Tanking_Hits.Name = "TP_Tanking_Hits";
+            this.TP_Tanking_Hits.Text = "Hit Counts";
+            this.TP_Tanking_Hits.UseVisualStyleBackColor = true;
+            // 
+            // TP_Tanking_Graph
+            // 
+            this.TP_Tanking_Graph.Controls.Add(this.P_Tank_Graph);
+            this.TP_Tanking_Graph.Name = "TP_Tanking_Graph";
+            this.TP_Tanking_Graph.Text = "Graph";
+            this.TP_Tanking_Graph.UseVisualStyleBackColor = true;
+            // 
+            // TP_Tanking_Spread
+            // 
+            this.TP_Tanking_Spread.Controls.Add(this.P_Tank_Hit_Graph);
+            this.TP_Tanking_Spread.Controls.Add(this.DD_Tank_Attack_Type);
+            this.TP_Tanking_Spread.Name = "TP_Tanking_Spread";
+            this.TP_Tanking_Spread.Padding = new System.Windows.Forms.Padding(0, 28, 0, 0);
+            this.TP_Tanking_Spread.Text = "Hit Spread";
+            this.TP_Tanking_Spread.UseVisualStyleBackColor = true;
+            // 
+            // LV_Tanking_Attack_Types
+            // 
+            this.LV_Tanking_Attack_Types.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Tanking_Attack_Types.FullRowSelect = true;
+            this.LV_Tanking_Attack_Types.HideSelection = false;
+            this.LV_Tanking_Attack_Types.MultiSelect = false;
+            this.LV_Tanking_Attack_Types.Name = "LV_Tanking_Attack_Types";
+            this.LV_Tanking_Attack_Types.View = System.Windows.Forms.View.Details;
+            this.LV_Tanking_Attack_Types.Dock = System.Windows.Forms.DockStyle.Left;
+            this.LV_Tanking_Attack_Types.Width = 120;
+            this.LV_Tanking_Attack_Types.Columns.Add("Attack", 100);
+            this.LV_Tanking_Attack_Types.SelectedIndexChanged += new System.EventHandler(this.LV_Tanking_Attack_Types_SelectedIndexChanged);
+            // 
+            // LV_Tanking_Hit_Counts
+            // 
+            this.LV_Tanking_Hit_Counts.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Tanking_Hit_Counts.FullRowSelect = true;
+            this.LV_Tanking_Hit_Counts.HideSelection = false;
+            this.LV_Tanking_Hit_Counts.MultiSelect = false;
+            this.LV_Tanking_Hit_Counts.Name = "LV_Tanking_Hit_Counts";
+            this.LV_Tanking_Hit_Counts.View = System.Windows.Forms.View.Details;
+            this.LV_Tanking_Hit_Counts.Columns.Add("Outcome / Hit", 100);
+            this.LV_Tanking_Hit_Counts.Columns.Add("Count", 60);
+            this.LV_Tanking_Hit_Counts.Columns.Add("Of", 60);
+            this.LV_Tanking_Hit_Counts.Columns.Add("%", 60);
+            // 
+            // P_Tank_Graph
+            // 
+            this.P_Tank_Graph.BackColor = System.Drawing.Color.White;
+            this.P_Tank_Graph.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.P_Tank_Graph.Name = "P_Tank_Graph";
+            this.P_Tank_Graph.Paint += new System.Windows.Forms.PaintEventHandler(this.P_Tank_Graph_Paint);
+            // 
+            // DD_Tank_Attack_Type
+            // 
+            this.DD_Tank_Attack_Type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.DD_Tank_Attack_Type.Location = new System.Drawing.Point(3, 3);
+            this.DD_Tank_Attack_Type.Name = "DD_Tank_Attack_Type";
+            this.DD_Tank_Attack_Type.Size = new System.Drawing.Size(110, 21);
+            this.DD_Tank_Attack_Type.SelectedIndexChanged += new System.EventHandler(this.DD_Tank_Attack_Type_SelectedIndexChanged);
+            // 
+            // P_Tank_Hit_Graph
+            // 
+            this.P_Tank_Hit_Graph.BackColor = System.Drawing.Color.White;
+            this.P_Tank_Hit_Graph.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.P_Tank_Hit_Graph.Name = "P_Tank_Hit_Graph";
+            this.P_Tank_Hit_Graph.Paint += new System.Windows.Forms.PaintEventHandler(this.P_Tank_Hit_Graph_Paint);
+            // 
+            // TP_Spells
+            // 
+            this.TP_Spells.Controls.Add(this.TC_Spells);
+            this.TP_Spells.Controls.Add(this.LV_Spells_Caster_Overview);
+            // 
+            // TC_Spells
+            // 
+            this.TC_Spells.Controls.Add(this.TP_Caster_Spells);
+            this.TC_Spells.Controls.Add(this.TP_Caster_By_Time);
+            this.TC_Spells.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TC_Spells.Name = "TC_Spells";
+            this.TC_Spells.SelectedIndex = 0;
+            // 
+            // TP_Caster_Spells
+            // 
+            this.TP_Caster_Spells.Controls.Add(this.LV_Caster_Spells);
+            this.TP_Caster_Spells.Name = "TP_Caster_Spells";
+            this.TP_Caster_Spells.Text = "Spells";
+            this.TP_Caster_Spells.UseVisualStyleBackColor = true;
+            // 
+            // TP_Caster_By_Time
+            // 
+            this.TP_Caster_By_Time.Controls.Add(this.LV_Caster_By_Time);
+            this.TP_Caster_By_Time.Name = "TP_Caster_By_Time";
+            this.TP_Caster_By_Time.Text = "By Time";
+            this.TP_Caster_By_Time.UseVisualStyleBackColor = true;
+            // 
+            // LV_Caster_Spells
+            // 
+            this.LV_Caster_Spells.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Caster_Spells.FullRowSelect = true;
+            this.LV_Caster_Spells.HideSelection = false;
+            this.LV_Caster_Spells.MultiSelect = false;
+            this.LV_Caster_Spells.Name = "LV_Caster_Spells";
+            this.LV_Caster_Spells.View = System.Windows.Forms.View.Details;
+            this.LV_Caster_Spells.Columns.Add("Spell", 200);
+            this.LV_Caster_Spells.Columns.Add("Casts", 50);
+            this.LV_Caster_Spells.Columns.Add("Interrupts", 65);
+            this.LV_Caster_Spells.Columns.Add("Fizzles", 55);
+            this.LV_Caster_Spells.Columns.Add("Resists", 55);
+            this.LV_Caster_Spells.Columns.Add("Reflects", 55);
+            this.LV_Caster_Spells.Columns.Add("Blocked", 55);
+            // 
+            // LV_Caster_By_Time
+            // 
+            this.LV_Caster_By_Time.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Caster_By_Time.FullRowSelect = true;
+            this.LV_Caster_By_Time.HideSelection = false;
+            this.LV_Caster_By_Time.MultiSelect = false;
+            this.LV_Caster_By_Time.Name = "LV_Caster_By_Time";
+            this.LV_Caster_By_Time.View = System.Windows.Forms.View.Details;
             // 
             // TP_DamageMods
             // 
@@ -383,6 +905,10 @@ namespace VelroVel
             // 
             // LV_DamageMods
             // 
+            this.LV_DamageMods.Columns.Add("Type", 90);
+            this.LV_DamageMods.Columns.Add("Crit Size", 80);
+            this.LV_DamageMods.Columns.Add("Damage", 80);
+            this.LV_DamageMods.Columns.Add("Mod", 70);
             this.LV_DamageMods.Dock = System.Windows.Forms.DockStyle.Fill;
             this.LV_DamageMods.FullRowSelect = true;
             this.LV_DamageMods.Name = "LV_DamageMods";

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -428,8 +430,16 @@ namespace VelroVel
             foreach (DataTable Table in new DataTable[] { DT_Overview_Damage_Combined, DT_Overview_Damage_Individual, DT_Overview_Healing, DT_Breakdown_DD,
                 DT_Breakdown_DD_Details, DT_Breakdown_Healer_Healees, DT_Breakdown_Healer_Spells, DT_Breakdown_Healee_Healers, DT_Breakdown_Healee_Spells, DT_Breakdown_Tanking })
                 Table.Rows.Clear();
-            LV_Spells_Caster_Overview.Items.Clear();
-            LV_DamageMods.Items.Clear();
+            foreach (ListView List in new ListView[] { LV_Spells_Caster_Overview, LV_DamageMods, LV_Damage_Players, LV_Type_Details, LV_All_DoTs, LV_DoTs, LV_DoT_Hit_Counts,
+                LV_Damage_Analysis, LV_Healers, LV_Healees, LV_Heal_Over_Time, LV_Tanks, LV_Tanking_Attack_Types, LV_Tanking_Hit_Counts, LV_Caster_Spells, LV_Caster_By_Time })
+                List.Items.Clear();
+            DamageGraph = null;
+            HitSpread = null;
+            HealGraph = null;
+            TankGraph = null;
+            TankSpread = null;
+            foreach (Control Graph in new Control[] { P_Damage_Graph, P_Hit_Graph, P_Heal_Graph, P_Tank_Graph, P_Tank_Hit_Graph })
+                Graph.Invalidate();
         }
 
         private void LV_Fights_SelectedIndexChanged(object sender, EventArgs e)
@@ -448,7 +458,14 @@ namespace VelroVel
             ClearViews();
             ShowOverview();
             CurrentFight.CasterOverview();
+            int Index = 0;
+            foreach (int Caster in CurrentFight.IndividualSpellList.Keys)
+                LV_Spells_Caster_Overview.Items[Index++].Tag = Caster;
             CurrentFight.DamageMod();
+            FillPlayerList(LV_Damage_Players, new List<int>() { 0 }.Concat(CurrentFight.Get_Players("Attackers")));
+            FillPlayerList(LV_Healers, CurrentFight.Get_Players("Healers"));
+            FillPlayerList(LV_Healees, CurrentFight.Get_Players("Healees"));
+            FillPlayerList(LV_Tanks, CurrentFight.Get_Players("Tanks"));
         }
 
         private void ShowOverview()
@@ -469,6 +486,340 @@ namespace VelroVel
                 return;
             DGV_Overview_Damage.DataSource = CB_Combine_Pets.Checked ? DT_Overview_Damage_Combined : DT_Overview_Damage_Individual;
             ShowOverview();
+        }
+
+        #endregion
+
+        #region Breakdowns
+
+        // What the graph panels paint
+        private List<List<long>> DamageGraph;
+        private List<string> DamageGraphNames;
+        private List<long> HitSpread, TankSpread;
+        private List<int> HealGraph, TankGraph;
+
+        /// <summary>
+        /// Shows a Fight list in a ListView. With HeaderRow the first item gives the columns; ids
+        /// the Fight returns as numbers are shown as names.
+        /// </summary>
+        private void FillList(ListView List, List<ListViewItem> Items, bool HeaderRow, bool NamesInFirstColumn)
+        {
+            List.BeginUpdate();
+            List.Items.Clear();
+            if (HeaderRow && Items.Count > 0)
+            {
+                List.Columns.Clear();
+                foreach (ListViewItem.ListViewSubItem Header in Items[0].SubItems)
+                    List.Columns.Add(NameOf(Header.Text), List.Columns.Count == 0 ? 150 : 90);
+                Items = Items.Skip(1).ToList();
+            }
+            foreach (ListViewItem Item in Items)
+            {
+                if (NamesInFirstColumn)
+                    Item.Text = NameOf(Item.Text);
+                List.Items.Add(Item);
+            }
+            List.EndUpdate();
+        }
+
+        private string NameOf(string Number)
+        {
+            if (int.TryParse(Number, out int Id) && Num2Name.ContainsKey(Id))
+                return Num2Name[Id];
+            return Number;
+        }
+
+        private void FillPlayerList(ListView List, IEnumerable<int> Numbers)
+        {
+            List.Items.Clear();
+            foreach (int Number in Numbers)
+                List.Items.Add(new ListViewItem(GetName(Number)) { Tag = Number });
+        }
+
+        private static List<int> SelectedNumbers(ListView List)
+        {
+            return List.SelectedItems.Cast<ListViewItem>().Select(Item => (int)Item.Tag).ToList();
+        }
+
+        private int DamagePlayer => SelectedNumbers(LV_Damage_Players).FirstOrDefault();
+        private int Healer => SelectedNumbers(LV_Healers).FirstOrDefault();
+        private int Healee => SelectedNumbers(LV_Healees).FirstOrDefault();
+        private int Tank => SelectedNumbers(LV_Tanks).FirstOrDefault();
+
+        private ClassType ClassOf(int Number)
+        {
+            Num2Class.TryGetValue(Number, out ClassType Class);
+            return Class;
+        }
+
+        private static string SelectedText(DataGridView Grid)
+        {
+            if (Grid.CurrentRow == null || Grid.CurrentRow.Index < 0)
+                return null;
+            return Convert.ToString(Grid.CurrentRow.Cells[0].Value);
+        }
+
+        private void LV_Damage_Players_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (LV_Damage_Players.SelectedItems.Count == 0)
+                return;
+            int Player = DamagePlayer;
+            FillList(LV_Type_Details, CurrentFight.TypeDetailsOld(Player), true, false);
+            DT_Breakdown_DD.Rows.Clear();
+            DT_Breakdown_DD_Details.Rows.Clear();
+            if (CurrentFight.IndividualDamageList.ContainsKey(Player))
+                CurrentFight.Breakdown_DD(Player);
+            FillList(LV_All_DoTs, CurrentFight.Breakdown_All_DoTs(Player), true, true);
+            FillList(LV_DoTs, CurrentFight.Breakdown_DoTs(Player), true, false);
+            LV_DoT_Hit_Counts.Items.Clear();
+            ShowDamageAnalysis();
+
+            List<int> Players = SelectedNumbers(LV_Damage_Players);
+            DamageGraph = CurrentFight.GraphPlayer(Players);
+            DamageGraphNames = Players.Select(GetName).ToList();
+            P_Damage_Graph.Invalidate();
+
+            DD_Hit_Attack_Type.Items.Clear();
+            DD_Hit_Attack_Type.Items.Add(AttackType.Total);
+            foreach (AttackType Type in CurrentFight.GetAtkTypes(Player))
+                DD_Hit_Attack_Type.Items.Add(Type);
+            DD_Hit_Attack_Type.SelectedIndex = 0;
+        }
+
+        private void DGV_Breakdown_DD_SelectionChanged(object sender, EventArgs e)
+        {
+            string Spell = SelectedText(DGV_Breakdown_DD);
+            DT_Breakdown_DD_Details.Rows.Clear();
+            if (Spell != null && CurrentFight != null)
+                CurrentFight.Breakdown_DD_Details(DamagePlayer, Spell);
+        }
+
+        private void LV_DoTs_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (LV_DoTs.SelectedItems.Count > 0)
+                FillList(LV_DoT_Hit_Counts, CurrentFight.Breakdown_DoT_Hit_Counts(DamagePlayer, LV_DoTs.SelectedItems[0].Text), false, false);
+        }
+
+        private void DD_Analysis_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ShowDamageAnalysis();
+        }
+
+        /// <summary>
+        /// Damage of the chosen players per interval, split or running.
+        /// </summary>
+        private void ShowDamageAnalysis()
+        {
+            if (CurrentFight == null || LV_Damage_Players.SelectedItems.Count == 0)
+                return;
+            long Interval = Convert.ToInt64(DD_Analysis_Interval.Text);
+            List<ListViewItem> Rows = CurrentFight.DamageAnalysis(SelectedNumbers(LV_Damage_Players), Interval, DD_Analysis_Format.Text, Name2Num, Num2Name);
+            LV_Damage_Analysis.Columns.Clear();
+            LV_Damage_Analysis.Columns.Add("Player", 120);
+            for (int Count = 1; Rows.Count > 0 && Count < Rows[0].SubItems.Count; Count++)
+                LV_Damage_Analysis.Columns.Add(((Count - 1) * Interval) + "s", 60);
+            FillList(LV_Damage_Analysis, Rows, false, false);
+        }
+
+        private void DD_Hit_Attack_Type_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DD_Hit_Crit_Type.Items.Clear();
+            if (DD_Hit_Attack_Type.SelectedItem == null)
+                return;
+            DD_Hit_Crit_Type.Items.Add(CriticalType.Total);
+            foreach (CriticalType Type in CurrentFight.GetCritTypes(DamagePlayer, (AttackType)DD_Hit_Attack_Type.SelectedItem))
+                DD_Hit_Crit_Type.Items.Add(Type);
+            DD_Hit_Crit_Type.SelectedIndex = 0;
+        }
+
+        private void DD_Hit_Crit_Type_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (DD_Hit_Crit_Type.SelectedItem == null)
+                return;
+            HitSpread = CurrentFight.GetPlayerHits(DamagePlayer, (AttackType)DD_Hit_Attack_Type.SelectedItem, (CriticalType)DD_Hit_Crit_Type.SelectedItem);
+            P_Hit_Graph.Invalidate();
+        }
+
+        private void LV_Healers_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (LV_Healers.SelectedItems.Count == 0)
+                return;
+            DT_Breakdown_Healer_Healees.Rows.Clear();
+            DT_Breakdown_Healer_Spells.Rows.Clear();
+            CurrentFight.Breakdown_Healer_Healees(Healer);
+            CurrentFight.Breakdown_Healer_Spells(Healer, 0);
+        }
+
+        private void DGV_Breakdown_Healer_Healees_SelectionChanged(object sender, EventArgs e)
+        {
+            string Name = SelectedText(DGV_Breakdown_Healer_Healees);
+            if (Name == null || LV_Healers.SelectedItems.Count == 0)
+                return;
+            DT_Breakdown_Healer_Spells.Rows.Clear();
+            CurrentFight.Breakdown_Healer_Spells(Healer, GetNumber(Name));
+        }
+
+        private void LV_Healees_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (LV_Healees.SelectedItems.Count == 0)
+                return;
+            DT_Breakdown_Healee_Healers.Rows.Clear();
+            DT_Breakdown_Healee_Spells.Rows.Clear();
+            CurrentFight.Breakdown_Healee_Healers(Healee);
+            CurrentFight.Breakdown_Healee_Spells(0, Healee);
+            List<ListViewItem> Heals = CurrentFight.HealOverTime(Healee);
+            foreach (ListViewItem Item in Heals)
+                Item.SubItems[1].Text = NameOf(Item.SubItems[1].Text);
+            FillList(LV_Heal_Over_Time, Heals, false, false);
+            HealGraph = CurrentFight.GraphHeals(Healee);
+            P_Heal_Graph.Invalidate();
+        }
+
+        private void DGV_Breakdown_Healee_Healers_SelectionChanged(object sender, EventArgs e)
+        {
+            string Name = SelectedText(DGV_Breakdown_Healee_Healers);
+            if (Name == null || LV_Healees.SelectedItems.Count == 0)
+                return;
+            DT_Breakdown_Healee_Spells.Rows.Clear();
+            CurrentFight.Breakdown_Healee_Spells(GetNumber(Name), Healee);
+        }
+
+        private void LV_Tanks_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (LV_Tanks.SelectedItems.Count == 0)
+                return;
+            DT_Breakdown_Tanking.Rows.Clear();
+            CurrentFight.Breakdown_Tanking(Tank, ClassOf(Tank));
+            FillList(LV_Tanking_Attack_Types, CurrentFight.TankingAttackTypes(Tank), false, false);
+            LV_Tanking_Hit_Counts.Items.Clear();
+            TankGraph = CurrentFight.GraphTank(Tank);
+            P_Tank_Graph.Invalidate();
+            DD_Tank_Attack_Type.Items.Clear();
+            DD_Tank_Attack_Type.Items.Add(AttackType.Total);
+            foreach (AttackType Type in CurrentFight.GetTankAtkTypes(Tank))
+                DD_Tank_Attack_Type.Items.Add(Type);
+            DD_Tank_Attack_Type.SelectedIndex = 0;
+        }
+
+        private void LV_Tanking_Attack_Types_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (LV_Tanking_Attack_Types.SelectedItems.Count == 0)
+                return;
+            string Type = LV_Tanking_Attack_Types.SelectedItems[0].Text;
+            AttackType Attack = Type == "Total Melee" ? AttackType.Total : (AttackType)Enum.Parse(typeof(AttackType), Type);
+            FillList(LV_Tanking_Hit_Counts, CurrentFight.TankingHitCounts(Tank, ClassOf(Tank), Attack), false, false);
+        }
+
+        private void DD_Tank_Attack_Type_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (DD_Tank_Attack_Type.SelectedItem == null)
+                return;
+            TankSpread = CurrentFight.GetTankHits(Tank, (AttackType)DD_Tank_Attack_Type.SelectedItem);
+            P_Tank_Hit_Graph.Invalidate();
+        }
+
+        private void LV_Spells_Caster_Overview_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            List<int> Casters = SelectedNumbers(LV_Spells_Caster_Overview);
+            if (Casters.Count == 0)
+                return;
+            FillList(LV_Caster_Spells, CurrentFight.CasterSpells(Casters), false, true);
+            FillList(LV_Caster_By_Time, CurrentFight.CasterByTime(Casters), true, false);
+        }
+
+        #endregion
+
+        #region Graphs
+
+        private static readonly Color[] GraphColors = { Color.Black, Color.Red, Color.Blue, Color.Green, Color.DarkOrange, Color.Purple, Color.Teal, Color.Brown };
+
+        private void P_Damage_Graph_Paint(object sender, PaintEventArgs e)
+        {
+            DrawSeries(e.Graphics, P_Damage_Graph.ClientSize, DamageGraph, DamageGraphNames, "Damage per second");
+        }
+
+        private void P_Heal_Graph_Paint(object sender, PaintEventArgs e)
+        {
+            DrawSeries(e.Graphics, P_Heal_Graph.ClientSize, HealGraph == null ? null : new List<List<long>>() { HealGraph.Select(V => (long)V).ToList() },
+                new List<string>() { GetName(Healee) }, "Healing received per second");
+        }
+
+        private void P_Tank_Graph_Paint(object sender, PaintEventArgs e)
+        {
+            DrawSeries(e.Graphics, P_Tank_Graph.ClientSize, TankGraph == null ? null : new List<List<long>>() { TankGraph.Select(V => (long)V).ToList() },
+                new List<string>() { GetName(Tank) }, "Damage taken per second");
+        }
+
+        private void P_Hit_Graph_Paint(object sender, PaintEventArgs e)
+        {
+            DrawSpread(e.Graphics, P_Hit_Graph.ClientSize, HitSpread);
+        }
+
+        private void P_Tank_Hit_Graph_Paint(object sender, PaintEventArgs e)
+        {
+            DrawSpread(e.Graphics, P_Tank_Hit_Graph.ClientSize, TankSpread);
+        }
+
+        /// <summary>
+        /// One line per series over the seconds of the fight, with a legend.
+        /// </summary>
+        private static void DrawSeries(Graphics G, Size Area, List<List<long>> Series, List<string> Names, string Title)
+        {
+            G.Clear(Color.White);
+            if (Series == null || Series.Count == 0 || Series[0].Count == 0)
+                return;
+            Rectangle Plot = new Rectangle(50, 25, Math.Max(10, Area.Width - 70), Math.Max(10, Area.Height - 55));
+            long Max = Math.Max(1, Series.Max(S => S.DefaultIfEmpty(0).Max()));
+            int Points = Series[0].Count;
+            using (Font Small = new Font("Arial", 8))
+            {
+                G.DrawString(Title, Small, Brushes.Black, 50, 5);
+                G.DrawRectangle(Pens.Gray, Plot);
+                G.DrawString(Max.ToString("N0"), Small, Brushes.Black, 0, Plot.Top);
+                G.DrawString("0", Small, Brushes.Black, 35, Plot.Bottom - 10);
+                G.DrawString((Points - 1) + "s", Small, Brushes.Black, Plot.Right - 20, Plot.Bottom + 3);
+                for (int Index = 0; Index < Series.Count; Index++)
+                {
+                    Color Colour = GraphColors[Index % GraphColors.Length];
+                    PointF[] Line = Series[Index].Select((Value, X) => new PointF(Plot.Left + (Points == 1 ? 0 : X * (float)Plot.Width / (Points - 1)),
+                        Plot.Bottom - Value * (float)Plot.Height / Max)).ToArray();
+                    using (Pen LinePen = new Pen(Colour, 2))
+                        if (Line.Length > 1)
+                            G.DrawLines(LinePen, Line);
+                        else
+                            G.DrawEllipse(LinePen, Line[0].X - 2, Line[0].Y - 2, 4, 4);
+                    using (Brush Label = new SolidBrush(Colour))
+                        G.DrawString(Names != null && Index < Names.Count ? Names[Index] : "", Small, Label, Plot.Left + 5 + 110 * Index, Plot.Bottom + 15);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Bars of how often each hit size landed; the list holds value, count pairs.
+        /// </summary>
+        private static void DrawSpread(Graphics G, Size Area, List<long> Pairs)
+        {
+            G.Clear(Color.White);
+            if (Pairs == null || Pairs.Count < 2)
+                return;
+            Rectangle Plot = new Rectangle(40, 10, Math.Max(10, Area.Width - 60), Math.Max(10, Area.Height - 50));
+            int Bars = Pairs.Count / 2;
+            long MaxCount = 1;
+            for (int Index = 1; Index < Pairs.Count; Index += 2)
+                MaxCount = Math.Max(MaxCount, Pairs[Index]);
+            float Width = (float)Plot.Width / Bars;
+            using (Font Small = new Font("Arial", 7))
+            {
+                G.DrawRectangle(Pens.Gray, Plot);
+                G.DrawString(MaxCount.ToString(), Small, Brushes.Black, 5, Plot.Top);
+                for (int Bar = 0; Bar < Bars; Bar++)
+                {
+                    float Height = Pairs[Bar * 2 + 1] * (float)Plot.Height / MaxCount;
+                    G.FillRectangle(Brushes.SteelBlue, Plot.Left + Bar * Width + 1, Plot.Bottom - Height, Math.Max(1, Width - 2), Height);
+                    if (Bars <= 30 || Bar % (Bars / 15) == 0)
+                        G.DrawString(Pairs[Bar * 2].ToString(), Small, Brushes.Black, Plot.Left + Bar * Width, Plot.Bottom + 3 + (Bar % 2) * 10);
+                }
+            }
         }
 
         #endregion
