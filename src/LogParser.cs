@@ -68,9 +68,21 @@ namespace VelroVel
         private static readonly Regex LeaderLine = new Regex(@"^(?<p>.+?) says, '(?:My leader is|Following you, Master) (?<o>.+?)\.'$");
         private static readonly Regex WhoLine = new Regex(@"^\[(?:(?<l>\d+) )?(?<t>[^\]]+?)\] (?<n>\w+)(?: \(|$| <)");
         private static readonly Regex ChatLine = new Regex(@"^(?<a>[^,']+?) (?:says?(?: out of character)?|tells? (?:the group|the guild|the raid|you|\S+:\d+)|shouts?|auctions?), '");
+        private static readonly Regex LootLine = new Regex(@"^--(?<a>.+?) (?:has|have) looted (?<i>.+?) from (?<c>.+?)'s corpse\.--$");
+        private static readonly Regex CoinLine = new Regex(@"^You receive (?<c>.+?) (?:from the corpse|as your split)");
+        private static readonly Regex AdvancedLootLine = new Regex(@"^(?<a>.+?) (?:ha(?:s|ve) chosen to (?:roll on|leave|always roll on|never roll on)|won the (?:high )?roll on|ha(?:s|ve) been awarded|(?:was|were) given) ");
+        private static readonly Regex RollerLine = new Regex(@"^\*\*A Magic Die is rolled by (?<a>.+?)\.$");
+        private static readonly Regex RollLine = new Regex(@"^\*\*It could have been any number from (?<l>\d+) to (?<h>\d+), but this time it turned up a (?<n>\d+)\.$");
+        private static readonly Regex FactionLine = new Regex(@"^Your faction standing with (?<f>.+?) (?:has been adjusted by (?<n>-?\d+)|could not possibly get any (?<w>better|worse))\.$");
+        private static readonly Regex ParcelLine = new Regex(@"parcel", RegexOptions.IgnoreCase);
         private static readonly Regex GroupLine = new Regex(@"^(?<n>.+?) (?:has|have) (?<w>joined|left) the (?<g>group|raid)\.$");
 
         #endregion
+
+        /// <summary>
+        /// Who the last "A Magic Die is rolled by" line named, for the result line after it.
+        /// </summary>
+        private string Roller;
 
         public LogParser(MainScreen Owner)
         {
@@ -281,6 +293,22 @@ namespace VelroVel
 
         #region Lines
 
+        /// <summary>
+        /// The Backup Options kind of a line's text: Chat, Loot, Coin, AdvancedLoot, Random,
+        /// Faction, Parcel, or null for any other line.
+        /// </summary>
+        public static string LineKind(string Text)
+        {
+            if (ChatLine.IsMatch(Text)) return "Chat";
+            if (LootLine.IsMatch(Text)) return "Loot";
+            if (CoinLine.IsMatch(Text)) return "Coin";
+            if (RollerLine.IsMatch(Text) || RollLine.IsMatch(Text)) return "Random";
+            if (FactionLine.IsMatch(Text)) return "Faction";
+            if (ParcelLine.IsMatch(Text)) return "Parcel";
+            if (AdvancedLootLine.IsMatch(Text)) return "AdvancedLoot";
+            return null;
+        }
+
         private void ParseLineSafe(string Line, long Position)
         {
             LineCount++;
@@ -323,6 +351,8 @@ namespace VelroVel
             }
             if (ChatLine.IsMatch(Text))
                 return;
+            if (ParseRecord(Text, Current.Timestamp))
+                return;
             if (ParseDamage(Text, Time))
                 return;
             if (ParseHeal(Text, Time))
@@ -330,6 +360,41 @@ namespace VelroVel
             if (ParseSpell(Text, Time))
                 return;
             ParseOther(Text, Time);
+        }
+
+        /// <summary>
+        /// Loot, random and faction lines become records for their tabs.
+        /// </summary>
+        private bool ParseRecord(string Text, DateTime Stamp)
+        {
+            Match M;
+            string Date = Stamp.ToString("yyyy-MM-dd");
+            if ((M = LootLine.Match(Text)).Success)
+            {
+                string Item = M.Groups["i"].Value, Quantity = "1";
+                int Space = Item.IndexOf(' ');
+                string First = Space > 0 ? Item.Substring(0, Space) : "";
+                if (First == "a" || First == "an" || int.TryParse(First, out int Count))
+                {
+                    Quantity = First == "a" || First == "an" ? "1" : First;
+                    Item = Item.Substring(Space + 1);
+                }
+                string Looter = M.Groups["a"].Value == "You" ? MainScreen.Player : M.Groups["a"].Value;
+                MainScreen.Loots.Add(new Loot(Looter, Item, Quantity, Stamp, Date, Zone, M.Groups["c"].Value, LineCount));
+            }
+            else if ((M = RollerLine.Match(Text)).Success)
+                Roller = M.Groups["a"].Value;
+            else if ((M = RollLine.Match(Text)).Success)
+            {
+                if (Roller != null)
+                    MainScreen.Randoms.Add(new Random(Roller, M.Groups["l"].Value + " to " + M.Groups["h"].Value, M.Groups["n"].Value, Stamp));
+                Roller = null;
+            }
+            else if ((M = FactionLine.Match(Text)).Success)
+                MainScreen.Factions.Add(new Faction(M.Groups["f"].Value, M.Groups["n"].Success ? M.Groups["n"].Value : M.Groups["w"].Value, Stamp, Date, Zone, LineCount));
+            else
+                return false;
+            return true;
         }
 
         private int Number(Match M, string Group)

@@ -91,6 +91,13 @@ namespace VelroVel
         private System.Windows.Forms.TabPage TP_Caster_By_Time;
         private System.Windows.Forms.ListView LV_Caster_Spells;
         private System.Windows.Forms.ListView LV_Caster_By_Time;
+        private System.Windows.Forms.TabPage TP_Loot;
+        private System.Windows.Forms.TabPage TP_Randoms;
+        private System.Windows.Forms.ListView LV_Factions;
+        private System.Windows.Forms.ListView LV_Loot;
+        private System.Windows.Forms.ListView LV_Random_Groups;
+        private System.Windows.Forms.ListView LV_Randoms;
+        private System.Windows.Forms.Button B_Send_Randoms;
         public System.Windows.Forms.Timer TMR_Auto_Backup;
         public System.Windows.Forms.Timer TMR_Delay_Send;
         private System.Windows.Forms.Timer TMR_Monitor;
@@ -203,6 +210,13 @@ namespace VelroVel
             this.TP_Caster_By_Time = new System.Windows.Forms.TabPage();
             this.LV_Caster_Spells = new System.Windows.Forms.ListView();
             this.LV_Caster_By_Time = new System.Windows.Forms.ListView();
+            this.TP_Loot = new System.Windows.Forms.TabPage();
+            this.TP_Randoms = new System.Windows.Forms.TabPage();
+            this.LV_Factions = new System.Windows.Forms.ListView();
+            this.LV_Loot = new System.Windows.Forms.ListView();
+            this.LV_Random_Groups = new System.Windows.Forms.ListView();
+            this.LV_Randoms = new System.Windows.Forms.ListView();
+            this.B_Send_Randoms = new System.Windows.Forms.Button();
             this.TMR_Auto_Backup = new System.Windows.Forms.Timer(this.components);
             this.TMR_Delay_Send = new System.Windows.Forms.Timer(this.components);
             this.TMR_Monitor = new System.Windows.Forms.Timer(this.components);
@@ -353,6 +367,8 @@ namespace VelroVel
             this.TC_Main.Controls.Add(this.TP_Spells);
             this.TC_Main.Controls.Add(this.TP_DamageMods);
             this.TC_Main.Controls.Add(this.TP_Factions);
+            this.TC_Main.Controls.Add(this.TP_Loot);
+            this.TC_Main.Controls.Add(this.TP_Randoms);
             this.TC_Main.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TC_Main.Name = "TC_Main";
             this.TC_Main.SelectedIndex = 0;
@@ -921,9 +937,91 @@ namespace VelroVel
             this.TP_Factions.Text = "Factions";
             this.TP_Factions.UseVisualStyleBackColor = true;
             // 
+            // LV_Factions
+            // 
+            this.LV_Factions.Columns.Add("Faction", 220);
+            this.LV_Factions.Columns.Add("Amount", 60);
+            this.LV_Factions.Columns.Add("Time", 130);
+            this.LV_Factions.Columns.Add("Zone", 140);
+            this.LV_Factions.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Factions.FullRowSelect = true;
+            this.LV_Factions.HideSelection = false;
+            this.LV_Factions.MultiSelect = false;
+            this.LV_Factions.Name = "LV_Factions";
+            this.LV_Factions.View = System.Windows.Forms.View.Details;
+            this.TP_Factions.Controls.Add(this.LV_Factions);
+            // 
+            // TP_Loot
+            // 
+            this.TP_Loot.Controls.Add(this.LV_Loot);
+            this.TP_Loot.Name = "TP_Loot";
+            this.TP_Loot.Text = "Loot";
+            this.TP_Loot.UseVisualStyleBackColor = true;
+            // 
+            // LV_Loot
+            // 
+            this.LV_Loot.Columns.Add("Looter", 110);
+            this.LV_Loot.Columns.Add("Item", 200);
+            this.LV_Loot.Columns.Add("Qty", 40);
+            this.LV_Loot.Columns.Add("Corpse", 150);
+            this.LV_Loot.Columns.Add("Zone", 120);
+            this.LV_Loot.Columns.Add("Time", 130);
+            this.LV_Loot.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Loot.FullRowSelect = true;
+            this.LV_Loot.HideSelection = false;
+            this.LV_Loot.MultiSelect = false;
+            this.LV_Loot.Name = "LV_Loot";
+            this.LV_Loot.View = System.Windows.Forms.View.Details;
+            this.LV_Loot.DoubleClick += new System.EventHandler(this.LV_Loot_DoubleClick);
+            // 
+            // TP_Randoms
+            // 
+            this.TP_Randoms.Controls.Add(this.LV_Randoms);
+            this.TP_Randoms.Controls.Add(this.LV_Random_Groups);
+            this.TP_Randoms.Controls.Add(this.B_Send_Randoms);
+            this.TP_Randoms.Name = "TP_Randoms";
+            this.TP_Randoms.Text = "Randoms";
+            this.TP_Randoms.UseVisualStyleBackColor = true;
+            // 
+            // LV_Random_Groups
+            // 
+            this.LV_Random_Groups.Columns.Add("Range", 100);
+            this.LV_Random_Groups.Columns.Add("First Roll", 130);
+            this.LV_Random_Groups.Columns.Add("Rolls", 50);
+            this.LV_Random_Groups.Dock = System.Windows.Forms.DockStyle.Left;
+            this.LV_Random_Groups.FullRowSelect = true;
+            this.LV_Random_Groups.HideSelection = false;
+            this.LV_Random_Groups.MultiSelect = false;
+            this.LV_Random_Groups.Name = "LV_Random_Groups";
+            this.LV_Random_Groups.View = System.Windows.Forms.View.Details;
+            this.LV_Random_Groups.Width = 290;
+            this.LV_Random_Groups.SelectedIndexChanged += new System.EventHandler(this.LV_Random_Groups_SelectedIndexChanged);
+            // 
+            // LV_Randoms
+            // 
+            this.LV_Randoms.Columns.Add("Roller", 130);
+            this.LV_Randoms.Columns.Add("Roll", 70);
+            this.LV_Randoms.Columns.Add("Time", 130);
+            this.LV_Randoms.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LV_Randoms.FullRowSelect = true;
+            this.LV_Randoms.HideSelection = false;
+            this.LV_Randoms.MultiSelect = false;
+            this.LV_Randoms.Name = "LV_Randoms";
+            this.LV_Randoms.View = System.Windows.Forms.View.Details;
+            // 
+            // B_Send_Randoms
+            // 
+            this.B_Send_Randoms.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.B_Send_Randoms.Name = "B_Send_Randoms";
+            this.B_Send_Randoms.Size = new System.Drawing.Size(75, 26);
+            this.B_Send_Randoms.Text = "Send Top Rolls";
+            this.B_Send_Randoms.UseVisualStyleBackColor = true;
+            this.B_Send_Randoms.Click += new System.EventHandler(this.B_Send_Randoms_Click);
+            // 
             // TMR_Auto_Backup
             // 
             this.TMR_Auto_Backup.Interval = 3600000;
+            this.TMR_Auto_Backup.Tick += new System.EventHandler(this.TMR_Auto_Backup_Tick);
             // 
             // TMR_Delay_Send
             // 

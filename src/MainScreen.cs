@@ -64,6 +64,9 @@ namespace VelroVel
         public DataTable DT_Breakdown_Tanking;
 
         public List<Fight> Fights = new List<Fight>();
+        internal List<Loot> Loots = new List<Loot>();
+        internal List<Random> Randoms = new List<Random>();
+        internal List<Faction> Factions = new List<Faction>();
         public Fight CurrentFight;
         public LogParser Parser;
         private string MonitoredFile;
@@ -241,6 +244,10 @@ namespace VelroVel
             TrackedPlayerNumbers.Add(PlayerNumber);
             Fights.Clear();
             LV_Fights.Items.Clear();
+            Loots.Clear();
+            Randoms.Clear();
+            Factions.Clear();
+            ShowRecords();
             CurrentFight = null;
             ClearViews();
             Parser = new LogParser(this);
@@ -315,7 +322,7 @@ namespace VelroVel
 
         private TabPage[] AllTabPages()
         {
-            return new TabPage[] { TP_Overview, TP_Damage, TP_Healing, TP_Tanking, TP_Spells, TP_DamageMods, TP_Factions };
+            return new TabPage[] { TP_Overview, TP_Damage, TP_Healing, TP_Tanking, TP_Spells, TP_DamageMods, TP_Factions, TP_Loot, TP_Randoms };
         }
 
         /// <summary>
@@ -357,6 +364,7 @@ namespace VelroVel
 
             Parser.Open(FileName);
             Parser.ReadNewLines();
+            ShowRecords();
             if (mode == "Monitor")
             {
                 MonitoredFile = FileName;
@@ -398,7 +406,10 @@ namespace VelroVel
 
         private void TMR_Monitor_Tick(object sender, EventArgs e)
         {
+            int Records = Loots.Count + Randoms.Count + Factions.Count;
             Parser.ReadNewLines();
+            if (Records != Loots.Count + Randoms.Count + Factions.Count)
+                ShowRecords();
             Parser.EndIdleFights(DateTime.Now.Ticks / TimeSpan.TicksPerSecond);
         }
 
@@ -824,12 +835,151 @@ namespace VelroVel
 
         #endregion
 
+        #region Loot, Randoms, Factions, Backup
+
         /// <summary>
-        /// Writes the loaded log's lines of each kind ticked in Backup Options into BackupFolder.
+        /// Lists the loot, faction changes and random groups read so far.
+        /// </summary>
+        private void ShowRecords()
+        {
+            LV_Loot.Items.Clear();
+            foreach (Loot Item in Loots)
+                LV_Loot.Items.Add(new ListViewItem(new string[] { Item.Looter, Item.Item, Item.Quantity, Item.Corpse, Item.Zone, Item.Time.ToString("yyyy-MM-dd HH:mm:ss") }));
+            LV_Factions.Items.Clear();
+            foreach (Faction Change in Factions)
+                LV_Factions.Items.Add(new ListViewItem(new string[] { Change.Name, Change.Amount, Change.Time.ToString("yyyy-MM-dd HH:mm:ss"), Change.Zone }));
+            LV_Random_Groups.Items.Clear();
+            LV_Randoms.Items.Clear();
+            foreach (List<Random> Group in RandomGroups())
+                LV_Random_Groups.Items.Add(new ListViewItem(new string[] { Group[0].Randomrange, Group.Min(R => R.Timestamp).ToString("yyyy-MM-dd HH:mm:ss"), Group.Count.ToString() }) { Tag = Group });
+        }
+
+        /// <summary>
+        /// Rolls of one range belong together until RandomTimeout minutes after the group's first
+        /// roll; each group is ordered highest roll first.
+        /// </summary>
+        internal List<List<Random>> RandomGroups()
+        {
+            List<List<Random>> Groups = new List<List<Random>>();
+            foreach (Random Roll in Randoms)
+            {
+                List<Random> Open = Groups.LastOrDefault(G => G[0].Randomrange == Roll.Randomrange);
+                if (Open == null || Roll.Timestamp > Open[0].Timestamp.AddMinutes(Options.RandomTimeout))
+                    Groups.Add(Open = new List<Random>());
+                Open.Add(Roll);
+            }
+            return Groups.Select(G => G.OrderByDescending(R => long.Parse(R.Roll)).ThenBy(R => R.Timestamp).ToList()).ToList();
+        }
+
+        private List<Random> SelectedRandomGroup()
+        {
+            if (LV_Random_Groups.SelectedItems.Count == 0)
+                return null;
+            return (List<Random>)LV_Random_Groups.SelectedItems[0].Tag;
+        }
+
+        private void LV_Random_Groups_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            LV_Randoms.Items.Clear();
+            List<Random> Group = SelectedRandomGroup();
+            if (Group != null)
+                foreach (Random Roll in Group)
+                    LV_Randoms.Items.Add(new ListViewItem(new string[] { Roll.Roller, Roll.Roll, Roll.Timestamp.ToString("HH:mm:ss") }));
+        }
+
+        /// <summary>
+        /// Copies the top RandomAmountToSend rolls of the picked group as one chat line.
+        /// </summary>
+        private void B_Send_Randoms_Click(object sender, EventArgs e)
+        {
+            List<Random> Group = SelectedRandomGroup();
+            if (Group == null)
+                return;
+            string Line = Options.DefaultOutputChannel + " Random " + Group[0].Randomrange + ": " +
+                string.Join(", ", Group.Take(Options.RandomAmountToSend).Select(R => R.Roller + " " + R.Roll));
+            Clipboard.SetText(Line);
+        }
+
+        /// <summary>
+        /// Search page of an item on the site that General Options name.
+        /// </summary>
+        internal static string ItemSearchUrl(string Item)
+        {
+            string Name = Uri.EscapeDataString(Item);
+            switch (Options.ItemSearch)
+            {
+                case "EQItems": return "https://eqitems.13th-floor.org/search?name=" + Name;
+                case "Lucy": return "https://lucy.allakhazam.com/itemlist.html?searchtext=" + Name;
+                case "Allakhazam": return "https://everquest.allakhazam.com/search.html?q=" + Name;
+                default: return "https://www.eqresource.com/itemsearch.php?name=" + Name;
+            }
+        }
+
+        private void LV_Loot_DoubleClick(object sender, EventArgs e)
+        {
+            if (LV_Loot.SelectedItems.Count == 0)
+                return;
+            try
+            {
+                System.Diagnostics.Process.Start(ItemSearchUrl(LV_Loot.SelectedItems[0].SubItems[1].Text));
+            }
+            catch (Exception Error)
+            {
+                MessageBox.Show(this, "No browser could be started:\n" + Error.Message, "VelroVel", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        private static string BackupFolderPath()
+        {
+            return Options.BackupFolder.TrimEnd('\\', '/');
+        }
+
+        /// <summary>
+        /// Writes the loaded log's lines of each kind ticked in Backup Options into BackupFolder,
+        /// one file per kind.
         /// </summary>
         public void SelectiveBackup()
         {
+            if (!File.Exists(Options.Fileloaded) || !Directory.Exists(BackupFolderPath()))
+            {
+                MessageBox.Show(this, "Load a log and choose a backup folder in General Options first.", "VelroVel", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            Dictionary<string, bool> Ticked = new Dictionary<string, bool>() {
+                { "Chat", Options.BackupChat }, { "Loot", Options.BackupLoot }, { "Coin", Options.BackupCoin }, { "AdvancedLoot", Options.BackupAdvancedLoot },
+                { "Random", Options.BackupRandom }, { "Faction", Options.BackupFaction }, { "Parcel", Options.BackupParcels } };
+            Dictionary<string, List<string>> Kept = Ticked.Where(K => K.Value).ToDictionary(K => K.Key, K => new List<string>());
+            using (FileStream Stream = new FileStream(Options.Fileloaded, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (StreamReader Reader = new StreamReader(Stream))
+                for (string Line = Reader.ReadLine(); Line != null; Line = Reader.ReadLine())
+                {
+                    string Kind = Line.Length < 27 ? null : LogParser.LineKind(Line.Substring(26).TrimStart());
+                    if (Kind != null && Kept.ContainsKey(Kind))
+                        Kept[Kind].Add(Line);
+                }
+            string Name = Path.GetFileNameWithoutExtension(Options.Fileloaded);
+            foreach (KeyValuePair<string, List<string>> Kind in Kept)
+                File.WriteAllLines(Path.Combine(BackupFolderPath(), Name + "_" + Kind.Key + ".txt"), Kind.Value);
+            L_Status.Text = "Backed up " + string.Join(", ", Kept.Keys) + " lines to " + BackupFolderPath();
         }
+
+        /// <summary>
+        /// Copies the monitored log into BackupFolder and empties it once it passes Megabytes.
+        /// </summary>
+        private void TMR_Auto_Backup_Tick(object sender, EventArgs e)
+        {
+            string Log = MonitoredFile ?? Options.DefaultAutoMonitorFile;
+            if (!Options.BackupLogfiles || !File.Exists(Log) || !Directory.Exists(BackupFolderPath()))
+                return;
+            if (new FileInfo(Log).Length <= (long)Options.Megabytes * 1024 * 1024)
+                return;
+            string Copy = Path.Combine(BackupFolderPath(), Path.GetFileNameWithoutExtension(Log) + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".txt");
+            File.Copy(Log, Copy);
+            using (new FileStream(Log, FileMode.Truncate, FileAccess.Write, FileShare.ReadWrite)) { }
+            L_Status.Text = "Backed up " + Log + " to " + Copy;
+        }
+
+        #endregion
 
         #region Menu
 

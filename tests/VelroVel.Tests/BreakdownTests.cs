@@ -36,17 +36,7 @@ namespace VelroVel.Tests
             Get<ListView>(Screen, "LV_Fights").Items[0].Selected = true;
         }
 
-        /// <summary>
-        /// Brings the control's tab pages to the front, as a user does before clicking in it.
-        /// </summary>
-        private T Shown<T>(string Name) where T : Control
-        {
-            T Found = Get<T>(Screen, Name);
-            for (Control Parent = Found; Parent != null; Parent = Parent.Parent)
-                if (Parent is TabPage Page)
-                    ((TabControl)Page.Parent).SelectedTab = Page;
-            return Found;
-        }
+        private T Shown<T>(string Name) where T : Control => Shown<T>(Screen, Name);
 
         private void Pick(string List, string Name)
         {

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using System.Reflection;
 using VelroVel;
 using Xunit;
@@ -15,24 +18,21 @@ namespace VelroVel.Tests
     {
         protected readonly string Folder;
 
+        /// <summary>
+        /// The Options defaults, put back before each test so no test sees another's changes.
+        /// </summary>
+        private static readonly Dictionary<FieldInfo, object> Defaults = typeof(Options).GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Where(F => F.FieldType.IsValueType || F.FieldType == typeof(string)).ToDictionary(F => F, F => F.GetValue(null));
+
         protected TestBase()
         {
+            foreach (KeyValuePair<FieldInfo, object> Default in Defaults)
+                Default.Key.SetValue(null, Default.Value);
             Folder = Path.Combine(Path.GetTempPath(), "velrovel-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             MainScreen.SettingsFileName = Path.Combine(Folder, "VelroVel.ini");
-            Options.DefaultPlayer = "";
-            Options.DefaultAutoMonitor = false;
-            Options.FightTimeout = 30;
             Options.FightMinimumDamage = 0;
-            Options.AddSpellsBeforeFightStart = 6;
-            Options.FightStartMode = "First Damage";
-            Options.DontCountKillshotDamage = false;
-            Options.IgnorePulling = false;
             Options.DontShowErrors = true;
-            Options.DontReportErrors = false;
-            Options.CustomServer = false;
-            Options.AutoCombinePets = true;
-            Options.DontShowNoDamagePlayers = true;
         }
 
         public void Dispose()
@@ -72,6 +72,19 @@ namespace VelroVel.Tests
         protected static object Call(object Target, string Method, params object[] Args)
         {
             return Target.GetType().GetMethod(Method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Target, Args);
+        }
+
+        /// <summary>
+        /// A control of the form with its tab pages brought to the front, as a user does before
+        /// clicking in it.
+        /// </summary>
+        protected static T Shown<T>(Form Owner, string Name) where T : Control
+        {
+            T Found = Get<T>(Owner, Name);
+            for (Control Parent = Found; Parent != null; Parent = Parent.Parent)
+                if (Parent is TabPage Page)
+                    ((TabControl)Page.Parent).SelectedTab = Page;
+            return Found;
         }
 
         protected static T Get<T>(object Target, string Field)
