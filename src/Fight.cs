@@ -3253,7 +3253,7 @@ namespace VelroVel {
                     Line = Line + "," + Temp.ToString() + "," + CurrentDamage.AType.ToString() + "," + CurrentDamage.DType.ToString() + "," + CurrentDamage.Value.ToString() + ",0,None";
                     Attacks.Add(Line);
                 }
-            foreach (Spell CurrentSpell in IndividualSpellList[player]) {
+            foreach (Spell CurrentSpell in GetPlayerSpells(player)) {
                 Temp = CurrentSpell.CastTime - Start;
                 Line = CurrentSpell.LineCount.ToString();
                 while (Line.Length < 10)

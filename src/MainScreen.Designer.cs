@@ -12,6 +12,12 @@ namespace VelroVel
         private System.Windows.Forms.ToolStripMenuItem MI_Monitor_Log;
         private System.Windows.Forms.ToolStripMenuItem MI_Stop_Monitoring;
         private System.Windows.Forms.ToolStripMenuItem MI_Exit;
+        private System.Windows.Forms.ToolStripMenuItem MI_Fight;
+        private System.Windows.Forms.ToolStripMenuItem MI_Send;
+        private System.Windows.Forms.ToolStripMenuItem MI_Combine_Fights;
+        private System.Windows.Forms.ToolStripMenuItem MI_Export_XML;
+        private System.Windows.Forms.ToolStripMenuItem MI_Export_Tank_Details;
+        private System.Windows.Forms.ToolStripMenuItem MI_Export_Summary;
         private System.Windows.Forms.ToolStripMenuItem MI_Options;
         private System.Windows.Forms.ToolStripMenuItem MI_General_Options;
         private System.Windows.Forms.ToolStripMenuItem MI_Advanced_Options;
@@ -131,6 +137,12 @@ namespace VelroVel
             this.MI_Monitor_Log = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_Stop_Monitoring = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_Exit = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_Fight = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_Send = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_Combine_Fights = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_Export_XML = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_Export_Tank_Details = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_Export_Summary = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_Options = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_General_Options = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_Advanced_Options = new System.Windows.Forms.ToolStripMenuItem();
@@ -236,6 +248,7 @@ namespace VelroVel
             // 
             this.MS_Main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MI_File,
+            this.MI_Fight,
             this.MI_Options});
             this.MS_Main.Location = new System.Drawing.Point(0, 0);
             this.MS_Main.Name = "MS_Main";
@@ -276,6 +289,47 @@ namespace VelroVel
             this.MI_Exit.Name = "MI_Exit";
             this.MI_Exit.Text = "Exit";
             this.MI_Exit.Click += new System.EventHandler(this.MI_Exit_Click);
+            // 
+            // MI_Fight
+            // 
+            this.MI_Fight.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MI_Send,
+            this.MI_Combine_Fights,
+            this.MI_Export_XML,
+            this.MI_Export_Tank_Details,
+            this.MI_Export_Summary});
+            this.MI_Fight.Name = "MI_Fight";
+            this.MI_Fight.Text = "Fight";
+            // 
+            // MI_Send
+            // 
+            this.MI_Send.Name = "MI_Send";
+            this.MI_Send.Text = "Send to Clipboard";
+            this.MI_Send.Click += new System.EventHandler(this.MI_Send_Click);
+            // 
+            // MI_Combine_Fights
+            // 
+            this.MI_Combine_Fights.Name = "MI_Combine_Fights";
+            this.MI_Combine_Fights.Text = "Combine Selected Fights";
+            this.MI_Combine_Fights.Click += new System.EventHandler(this.MI_Combine_Fights_Click);
+            // 
+            // MI_Export_XML
+            // 
+            this.MI_Export_XML.Name = "MI_Export_XML";
+            this.MI_Export_XML.Text = "Export Player XML...";
+            this.MI_Export_XML.Click += new System.EventHandler(this.MI_Export_XML_Click);
+            // 
+            // MI_Export_Tank_Details
+            // 
+            this.MI_Export_Tank_Details.Name = "MI_Export_Tank_Details";
+            this.MI_Export_Tank_Details.Text = "Export Tank Details CSV...";
+            this.MI_Export_Tank_Details.Click += new System.EventHandler(this.MI_Export_Tank_Details_Click);
+            // 
+            // MI_Export_Summary
+            // 
+            this.MI_Export_Summary.Name = "MI_Export_Summary";
+            this.MI_Export_Summary.Text = "Export Fight Summary JSON...";
+            this.MI_Export_Summary.Click += new System.EventHandler(this.MI_Export_Summary_Click);
             // 
             // MI_Options
             // 
@@ -1026,6 +1080,7 @@ namespace VelroVel
             // TMR_Delay_Send
             // 
             this.TMR_Delay_Send.Interval = 6000;
+            this.TMR_Delay_Send.Tick += new System.EventHandler(this.TMR_Delay_Send_Tick);
             // 
             // TMR_Monitor
             // 

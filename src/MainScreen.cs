@@ -430,6 +430,13 @@ namespace VelroVel
                 NewFight.TotalPCDPS.ToString() });
             Item.Tag = NewFight;
             LV_Fights.Items.Add(Item);
+
+            if (Options.AutoClipboard && NewFight.OpponentQDPS.DamageTaken >= Options.AutoClipboardSize)
+            {
+                Send(NewFight);
+                if (Options.ClipboardSound)
+                    System.Media.SystemSounds.Beep.Play();
+            }
         }
 
         #endregion
@@ -831,6 +838,168 @@ namespace VelroVel
                         G.DrawString(Pairs[Bar * 2].ToString(), Small, Brushes.Black, Plot.Left + Bar * Width, Plot.Bottom + 3 + (Bar % 2) * 10);
                 }
             }
+        }
+
+        #endregion
+
+        #region Send, Export, Combine
+
+        /// <summary>
+        /// Longest piece of a split send, what one chat line takes.
+        /// </summary>
+        private const int ChatLineLength = 255;
+        private Queue<string> SendQueue = new Queue<string>();
+
+        /// <summary>
+        /// The damage parse of a fight as one chat line, built from the overview rows and the
+        /// columns that Send Options choose.
+        /// </summary>
+        public string SendText(Fight SelectedFight)
+        {
+            bool Combine = CB_Combine_Pets.Checked;
+            DataTable Table = Combine ? DT_Overview_Damage_Combined : DT_Overview_Damage_Individual;
+            Table.Rows.Clear();
+            SelectedFight.Overview_Damage(Combine);
+            List<object[]> Rows = Table.Rows.Cast<DataRow>().Select(R => R.ItemArray).ToList();
+            ShowOverview();
+
+            List<string> Fields = new List<string>();
+            if (Options.ShowOpponent)
+                Fields.Add(SelectedFight.OpponentName + " in " + SelectedFight.Duration + "s");
+            if (Options.ShowTotalDamage)
+                Fields.Add("Total " + SelectedFight.OpponentQDPS.DamageTaken);
+            int Rank = 0;
+            foreach (object[] Row in Rows.Where(R => (string)R[0] != "Total").Take(Options.ShowTopPlayers))
+            {
+                List<string> Parts = new List<string>() { (++Rank) + ". " + Row[0] };
+                if (Options.ShowTotalDamage)
+                    Parts.Add(Row[1].ToString());
+                if (Options.ShowSDPS)
+                    Parts.Add(Row[5] + (Options.ShowSDPSDPSDesc ? " sdps" : ""));
+                if (Options.ShowDPS)
+                    Parts.Add(Row[4] + (Options.ShowSDPSDPSDesc ? " dps" : ""));
+                if (Options.ShowPercentage)
+                    Parts.Add(Convert.ToDouble(Row[2]).ToString("0.0", CultureInfo.InvariantCulture) + "%");
+                if (Options.ShowSpecials && (string)Row[11] != "")
+                    Parts.Add("(" + Row[11] + ")");
+                Fields.Add(string.Join(" ", Parts));
+            }
+            return Options.DefaultOutputChannel + " " + string.Join(" " + Options.DefaultSeparator + " ", Fields);
+        }
+
+        /// <summary>
+        /// Puts a fight's parse on the clipboard: whole, or with AutoSendSplit one chat-sized
+        /// piece now and the next on each TMR_Delay_Send tick.
+        /// </summary>
+        public void Send(Fight SelectedFight)
+        {
+            string Line = SendText(SelectedFight);
+            SendQueue.Clear();
+            if (!Options.AutoSendSplit || Line.Length <= ChatLineLength)
+            {
+                Clipboard.SetText(Line);
+                return;
+            }
+            string Piece = Options.DefaultOutputChannel;
+            foreach (string Field in Line.Substring(Options.DefaultOutputChannel.Length + 1).Split(new[] { " " + Options.DefaultSeparator + " " }, StringSplitOptions.None))
+            {
+                if (Piece != Options.DefaultOutputChannel && Piece.Length + Options.DefaultSeparator.Length + Field.Length + 3 > ChatLineLength)
+                {
+                    SendQueue.Enqueue(Piece);
+                    Piece = Options.DefaultOutputChannel;
+                }
+                Piece += (Piece == Options.DefaultOutputChannel ? " " : " " + Options.DefaultSeparator + " ") + Field;
+            }
+            SendQueue.Enqueue(Piece);
+            TMR_Delay_Send.Interval = Options.AutoSendEverySeconds * 1000;
+            TMR_Delay_Send_Tick(null, EventArgs.Empty);
+        }
+
+        private void TMR_Delay_Send_Tick(object sender, EventArgs e)
+        {
+            if (SendQueue.Count > 0)
+                Clipboard.SetText(SendQueue.Dequeue());
+            TMR_Delay_Send.Enabled = SendQueue.Count > 0;
+        }
+
+        private void MI_Send_Click(object sender, EventArgs e)
+        {
+            if (CurrentFight != null)
+                Send(CurrentFight);
+        }
+
+        /// <summary>
+        /// Joins the chosen fights into one new fight, each placed right after the one before.
+        /// </summary>
+        public Fight CombineFights(List<Fight> Chosen)
+        {
+            Chosen = Chosen.OrderBy(F => F.Start).ToList();
+            int Opponent = GetNumber("Combined: " + string.Join(", ", Chosen.Select(F => F.OpponentName).Distinct()));
+            Fight Combined = new Fight()
+            {
+                MainScreen = this,
+                Opponent = Opponent,
+                OpponentName = GetName(Opponent),
+                OpponentQDPS = new QuickDPS(Opponent),
+                Zone = Chosen[0].Zone,
+                Party = Chosen[0].Party,
+                CombinedFightCount = 0
+            };
+            foreach (Fight Part in Chosen)
+            {
+                long Offset = Combined.MasterDamageList.Count == 0 ? 0 : Part.Start - (Combined.End + 1);
+                Part.CombineFights(Combined, Opponent, Offset);
+                foreach (Spell CurrentSpell in Part.MasterSpellList)
+                    Combined.CombineFightSpells(CurrentSpell, Offset);
+                foreach (Heal CurrentHeal in Part.MasterHealList)
+                    Combined.CombineFightHeals(CurrentHeal, Offset);
+            }
+            AddFight(Combined);
+            return Combined;
+        }
+
+        private void MI_Combine_Fights_Click(object sender, EventArgs e)
+        {
+            if (LV_Fights.SelectedItems.Count > 1)
+                CombineFights(LV_Fights.SelectedItems.Cast<ListViewItem>().Select(I => (Fight)I.Tag).ToList());
+        }
+
+        /// <summary>
+        /// Writes the selected fight as "XML" (the picked attacker's spreadsheet), "Tank" (the
+        /// picked tank's CSV) or "Summary" (JSON).
+        /// </summary>
+        public void ExportFight(string Kind, string FileName)
+        {
+            if (Kind == "XML")
+                File.WriteAllLines(FileName, CurrentFight.ExportXML(Num2Name, LV_Damage_Players.SelectedItems.Count > 0 ? DamagePlayer : PlayerNumber));
+            else if (Kind == "Tank")
+                File.WriteAllLines(FileName, CurrentFight.ExportTankDetails(LV_Tanks.SelectedItems.Count > 0 ? Tank : PlayerNumber));
+            else
+                File.WriteAllText(FileName, new Export.FightSummary(CurrentFight, Num2Name, Num2Class).ToJson());
+        }
+
+        private void ExportWithDialog(string Kind, string Filter)
+        {
+            if (CurrentFight == null)
+                return;
+            SaveFileDialog sfd = new SaveFileDialog() { InitialDirectory = Options.DefaultPath, Filter = Filter, Title = "Export " + CurrentFight.OpponentName };
+            if (sfd.ShowDialog(this) == DialogResult.OK)
+                ExportFight(Kind, sfd.FileName);
+        }
+
+        private void MI_Export_XML_Click(object sender, EventArgs e)
+        {
+            ExportWithDialog("XML", "Spreadsheet XML|*.xml");
+        }
+
+        private void MI_Export_Tank_Details_Click(object sender, EventArgs e)
+        {
+            ExportWithDialog("Tank", "CSV|*.csv");
+        }
+
+        private void MI_Export_Summary_Click(object sender, EventArgs e)
+        {
+            ExportWithDialog("Summary", "JSON|*.json");
         }
 
         #endregion
