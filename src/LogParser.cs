@@ -224,6 +224,14 @@ namespace VelroVel
         }
 
         /// <summary>
+        /// The running fight that took damage last, or null.
+        /// </summary>
+        public Fight LatestFight()
+        {
+            return ActiveFights.OrderByDescending(F => LastDamageTime[F.Key]).Select(F => F.Value).FirstOrDefault();
+        }
+
+        /// <summary>
         /// Joins newly known pets to their owners in every running fight.
         /// </summary>
         public void LinkPets()

@@ -18,7 +18,13 @@ namespace VelroVel
         private System.Windows.Forms.ToolStripMenuItem MI_Export_XML;
         private System.Windows.Forms.ToolStripMenuItem MI_Export_Tank_Details;
         private System.Windows.Forms.ToolStripMenuItem MI_Export_Summary;
+        private System.Windows.Forms.ToolStripMenuItem MI_Overlays;
+        private System.Windows.Forms.ToolStripMenuItem MI_Move_LiveDPS1;
+        private System.Windows.Forms.ToolStripMenuItem MI_Move_LiveDPS2;
+        private System.Windows.Forms.ToolStripMenuItem MI_Move_CompletedDPS;
+        private System.Windows.Forms.ToolStripMenuItem MI_Move_LiveTanking;
         private System.Windows.Forms.ToolStripMenuItem MI_Options;
+        private System.Windows.Forms.Timer TMR_Overlay;
         private System.Windows.Forms.ToolStripMenuItem MI_General_Options;
         private System.Windows.Forms.ToolStripMenuItem MI_Advanced_Options;
         private System.Windows.Forms.ToolStripMenuItem MI_Backup_Options;
@@ -143,7 +149,13 @@ namespace VelroVel
             this.MI_Export_XML = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_Export_Tank_Details = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_Export_Summary = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_Overlays = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_Move_LiveDPS1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_Move_LiveDPS2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_Move_CompletedDPS = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_Move_LiveTanking = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_Options = new System.Windows.Forms.ToolStripMenuItem();
+            this.TMR_Overlay = new System.Windows.Forms.Timer(this.components);
             this.MI_General_Options = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_Advanced_Options = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_Backup_Options = new System.Windows.Forms.ToolStripMenuItem();
@@ -249,6 +261,7 @@ namespace VelroVel
             this.MS_Main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MI_File,
             this.MI_Fight,
+            this.MI_Overlays,
             this.MI_Options});
             this.MS_Main.Location = new System.Drawing.Point(0, 0);
             this.MS_Main.Name = "MS_Main";
@@ -330,6 +343,44 @@ namespace VelroVel
             this.MI_Export_Summary.Name = "MI_Export_Summary";
             this.MI_Export_Summary.Text = "Export Fight Summary JSON...";
             this.MI_Export_Summary.Click += new System.EventHandler(this.MI_Export_Summary_Click);
+            // 
+            // MI_Overlays
+            // 
+            this.MI_Overlays.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MI_Move_LiveDPS1,
+            this.MI_Move_LiveDPS2,
+            this.MI_Move_CompletedDPS,
+            this.MI_Move_LiveTanking});
+            this.MI_Overlays.Name = "MI_Overlays";
+            this.MI_Overlays.Text = "Overlays";
+            // 
+            // MI_Move_LiveDPS1
+            // 
+            this.MI_Move_LiveDPS1.Name = "MI_Move_LiveDPS1";
+            this.MI_Move_LiveDPS1.Tag = "LiveDPS1";
+            this.MI_Move_LiveDPS1.Text = "Move Live DPS 1...";
+            this.MI_Move_LiveDPS1.Click += new System.EventHandler(this.MI_Move_Overlay_Click);
+            // 
+            // MI_Move_LiveDPS2
+            // 
+            this.MI_Move_LiveDPS2.Name = "MI_Move_LiveDPS2";
+            this.MI_Move_LiveDPS2.Tag = "LiveDPS2";
+            this.MI_Move_LiveDPS2.Text = "Move Live DPS 2...";
+            this.MI_Move_LiveDPS2.Click += new System.EventHandler(this.MI_Move_Overlay_Click);
+            // 
+            // MI_Move_CompletedDPS
+            // 
+            this.MI_Move_CompletedDPS.Name = "MI_Move_CompletedDPS";
+            this.MI_Move_CompletedDPS.Tag = "CompletedDPS";
+            this.MI_Move_CompletedDPS.Text = "Move Completed DPS...";
+            this.MI_Move_CompletedDPS.Click += new System.EventHandler(this.MI_Move_Overlay_Click);
+            // 
+            // MI_Move_LiveTanking
+            // 
+            this.MI_Move_LiveTanking.Name = "MI_Move_LiveTanking";
+            this.MI_Move_LiveTanking.Tag = "LiveTanking";
+            this.MI_Move_LiveTanking.Text = "Move Live Tanking...";
+            this.MI_Move_LiveTanking.Click += new System.EventHandler(this.MI_Move_Overlay_Click);
             // 
             // MI_Options
             // 
@@ -1081,6 +1132,11 @@ namespace VelroVel
             // 
             this.TMR_Delay_Send.Interval = 6000;
             this.TMR_Delay_Send.Tick += new System.EventHandler(this.TMR_Delay_Send_Tick);
+            // 
+            // TMR_Overlay
+            // 
+            this.TMR_Overlay.Interval = 500;
+            this.TMR_Overlay.Tick += new System.EventHandler(this.TMR_Overlay_Tick);
             // 
             // TMR_Monitor
             // 

@@ -369,6 +369,7 @@ namespace VelroVel
             {
                 MonitoredFile = FileName;
                 TMR_Monitor.Enabled = true;
+                ShowOverlays(true);
                 MI_Stop_Monitoring.Enabled = true;
                 L_Status.Text = "Monitoring " + FileName + " as " + Player;
             }
@@ -395,6 +396,7 @@ namespace VelroVel
         {
             TMR_Monitor.Enabled = false;
             MI_Stop_Monitoring.Enabled = false;
+            ShowOverlays(false);
             if (MonitoredFile != null)
             {
                 Parser.EndAllFights();
@@ -431,6 +433,8 @@ namespace VelroVel
             Item.Tag = NewFight;
             LV_Fights.Items.Add(Item);
 
+            if (MonitoredFile != null && Options.ShowCompletedDPSOverlay && NewFight.OpponentQDPS.DamageTaken >= Options.MinDamageCompletedDPS)
+                ShowCompletedFight(NewFight);
             if (Options.AutoClipboard && NewFight.OpponentQDPS.DamageTaken >= Options.AutoClipboardSize)
             {
                 Send(NewFight);
@@ -851,18 +855,25 @@ namespace VelroVel
         private Queue<string> SendQueue = new Queue<string>();
 
         /// <summary>
-        /// The damage parse of a fight as one chat line, built from the overview rows and the
-        /// columns that Send Options choose.
+        /// The overview damage rows of any fight, Total first; the shown overview is put back.
         /// </summary>
-        public string SendText(Fight SelectedFight)
+        private List<object[]> OverviewRows(Fight SelectedFight, bool Combine)
         {
-            bool Combine = CB_Combine_Pets.Checked;
             DataTable Table = Combine ? DT_Overview_Damage_Combined : DT_Overview_Damage_Individual;
             Table.Rows.Clear();
             SelectedFight.Overview_Damage(Combine);
             List<object[]> Rows = Table.Rows.Cast<DataRow>().Select(R => R.ItemArray).ToList();
             ShowOverview();
+            return Rows;
+        }
 
+        /// <summary>
+        /// The damage parse of a fight as one chat line, built from the overview rows and the
+        /// columns that Send Options choose.
+        /// </summary>
+        public string SendText(Fight SelectedFight)
+        {
+            List<object[]> Rows = OverviewRows(SelectedFight, CB_Combine_Pets.Checked);
             List<string> Fields = new List<string>();
             if (Options.ShowOpponent)
                 Fields.Add(SelectedFight.OpponentName + " in " + SelectedFight.Duration + "s");
@@ -1000,6 +1011,206 @@ namespace VelroVel
         private void MI_Export_Summary_Click(object sender, EventArgs e)
         {
             ExportWithDialog("Summary", "JSON|*.json");
+        }
+
+        #endregion
+
+        #region Overlays
+
+        /// <summary>
+        /// The overlay stored in Options under a name: LiveDPS1, LiveDPS2, CompletedDPS or
+        /// LiveTanking.
+        /// </summary>
+        internal static TextOutput Overlay(string Name)
+        {
+            switch (Name)
+            {
+                case "LiveDPS1": return Options.LiveDPS1;
+                case "LiveDPS2": return Options.LiveDPS2;
+                case "CompletedDPS": return Options.CompletedDPS;
+                default: return Options.LiveTankingOverlay;
+            }
+        }
+
+        private static bool ShowOption(string Name)
+        {
+            switch (Name)
+            {
+                case "LiveDPS1": return Options.ShowLiveDPSOverlay1;
+                case "LiveDPS2": return Options.ShowLiveDPSOverlay2;
+                case "CompletedDPS": return Options.ShowCompletedDPSOverlay;
+                default: return Options.ShowLiveTanking1;
+            }
+        }
+
+        /// <summary>
+        /// One of an overlay's stored X, Y, W and H options.
+        /// </summary>
+        internal static FieldInfo OverlayField(string Name, string Part)
+        {
+            return typeof(Options).GetField(Name + "_" + Part, BindingFlags.Public | BindingFlags.Static);
+        }
+
+        /// <summary>
+        /// Puts an overlay at its stored place and size, in the overlay colour.
+        /// </summary>
+        internal static void PlaceOverlay(string Name)
+        {
+            TextOutput Shown = Overlay(Name);
+            Shown.SetColour(Options.OverlayColor);
+            Shown.SetViewSize((int)OverlayField(Name, "X").GetValue(null), (int)OverlayField(Name, "Y").GetValue(null),
+                (int)OverlayField(Name, "W").GetValue(null), (int)OverlayField(Name, "H").GetValue(null));
+        }
+
+        /// <summary>
+        /// Shows the overlays that the Show options turn on while a log is monitored.
+        /// </summary>
+        private void ShowOverlays(bool Monitoring)
+        {
+            foreach (string Name in new[] { "LiveDPS1", "LiveDPS2", "CompletedDPS", "LiveTanking" })
+            {
+                if (Monitoring && ShowOption(Name))
+                {
+                    PlaceOverlay(Name);
+                    Overlay(Name).Show();
+                }
+                else
+                    Overlay(Name).Hide();
+            }
+            TMR_Overlay.Enabled = Monitoring;
+        }
+
+        /// <summary>
+        /// Numbers above the rounding options shown in thousands or millions.
+        /// </summary>
+        private static string Rounded(long Value)
+        {
+            if (Value > Options.RoundToMillionsAfter)
+                return Math.Round(Value / 1000000d, 1).ToString("N1") + "m";
+            if (Value > Options.RoundToThousandsAfter)
+                return Math.Round(Value / 1000d, 1).ToString("N1") + "k";
+            return Value.ToString();
+        }
+
+        /// <summary>
+        /// The players of a running fight for the live bars, highest damage first, with their
+        /// names in the same order.
+        /// </summary>
+        internal List<QuickDPS> LivePlayers(Fight Live, out List<string> Names)
+        {
+            QuickDPS[] Players = (Options.LiveDPSCombinePets ? Live.CombinedQDPS : Live.IndividualQDPS).Values.Where(Q => Q.DamageDealt > 0).ToArray();
+            Array.Sort(Players, new QuickDPSComparer());
+            Array.Reverse(Players);
+            Names = Players.Select(Q => GetName(Q.player)).ToList();
+            return Players.ToList();
+        }
+
+        /// <summary>
+        /// The 17 values of the second live overlay: opponent, total damage and DPS, the player's
+        /// damage and DPS, then name, damage and DPS of the top four attackers.
+        /// </summary>
+        internal List<string> LiveValues(Fight Live)
+        {
+            List<QuickDPS> Players = LivePlayers(Live, out List<string> Names);
+            QuickDPS Own = Players.FirstOrDefault(Q => Names[Players.IndexOf(Q)] == Player || Names[Players.IndexOf(Q)].StartsWith(Player + " "));
+            List<string> Values = new List<string>() { Live.OpponentName, Rounded(Live.OpponentQDPS.DamageTaken), Rounded(Live.TotalPCDPS),
+                Rounded(Own == null ? 0 : Own.DamageDealt), Rounded(Own == null ? 0 : Own.PlayerDPS) };
+            for (int Index = 0; Index < 4; Index++)
+                if (Index < Players.Count)
+                    Values.AddRange(new[] { Names[Index], Rounded(Players[Index].DamageDealt), Rounded(Players[Index].PlayerDPS) });
+                else
+                    Values.AddRange(new[] { "", "", "" });
+            return Values;
+        }
+
+        /// <summary>
+        /// The tanking overlay's values for the player: heading, the Fight's live tanking figures,
+        /// status and the rampage target's name as RT.
+        /// </summary>
+        internal List<string> TankingValues(Fight Live)
+        {
+            List<string> Figures = Live.LiveTanking(PlayerNumber);
+            if (Figures.Count < 7)
+                return null;
+            List<string> Values = new List<string>() { Player + " tanking " + Live.OpponentName };
+            Values.AddRange(Figures.Take(6));
+            Values.Add(Figures[1] == "0" ? "Off tank" : "Tanking");
+            Values.Add(Figures[6] == "0" ? "" : GetName(Convert.ToInt32(Figures[6])));
+            return Values;
+        }
+
+        /// <summary>
+        /// Feeds the live overlays from the running fight and ticks all three draw countdowns.
+        /// </summary>
+        private void TMR_Overlay_Tick(object sender, EventArgs e)
+        {
+            Fight Live = Parser.LatestFight();
+            if (Live != null && Live.OpponentQDPS.DamageTaken >= Options.MinDamageLiveDPS && Live.PlayerHits > 0)
+            {
+                List<QuickDPS> Players = LivePlayers(Live, out List<string> Names);
+                if (Options.ShowLiveDPSOverlay1 && Players.Count > 0)
+                    Options.LiveDPS1.SetLive(Live.OpponentName, Live.OpponentQDPS.DamageTaken, Live.TotalPCDPS, Live.Duration, Names, Players, Player,
+                        Options.ShowTopLivePlayers, Options.RoundToThousandsAfter, Options.RoundToMillionsAfter);
+                if (Options.ShowLiveDPSOverlay2)
+                    Options.LiveDPS2.SetLive(LiveValues(Live));
+            }
+            if (Live != null && Options.ShowLiveTanking1 && Live.OpponentQDPS.DamageDealt >= Options.MinDamageLiveTanking)
+            {
+                List<string> Values = TankingValues(Live);
+                if (Values != null)
+                    Options.LiveTankingOverlay.SetTanking(Values);
+            }
+            Options.LiveDPS1.DrawLive();
+            Options.LiveDPS2.DrawLive();
+            Options.CompletedDPS.DrawDPS();
+            Options.LiveTankingOverlay.DrawTanking();
+        }
+
+        /// <summary>
+        /// The table of a finished fight for the completed overlay: a heading row, then the
+        /// players in overview order.
+        /// </summary>
+        internal List<List<string>> CompletedRows(Fight Ended)
+        {
+            List<List<string>> Columns = new List<List<string>>() {
+                new List<string>() { "Name" }, new List<string>() { "Damage" }, new List<string>() { "%" },
+                new List<string>() { "DPS" }, new List<string>() { "SDPS" }, new List<string>() { "#" } };
+            foreach (object[] Row in OverviewRows(Ended, Options.LiveDPSCombinePets).Where(R => (string)R[0] != "Total"))
+            {
+                Columns[0].Add((string)Row[0]);
+                Columns[1].Add(Row[1].ToString());
+                Columns[2].Add(Convert.ToDouble(Row[2]).ToString("0.0") + "%");
+                Columns[3].Add(Row[4].ToString());
+                Columns[4].Add(Row[5].ToString());
+                Columns[5].Add(Row[13].ToString());
+            }
+            return Columns;
+        }
+
+        private void ShowCompletedFight(Fight Ended)
+        {
+            List<List<string>> Columns = CompletedRows(Ended);
+            ClassType Own = ClassOf(PlayerNumber);
+            HashSet<string> SameClass = new HashSet<string>(Columns[0].Where(Name => Own != ClassType.Unknown && Name2Num.ContainsKey(Name) && ClassOf(Name2Num[Name]) == Own));
+            Options.CompletedDPS.DisplayTime = Options.ShowCompletedFightsFor;
+            Options.CompletedDPS.SetDPS(Ended.OpponentName, Ended.Duration.ToString(), Columns[0], Columns[1], Columns[2], Columns[3], Columns[4], Columns[5],
+                SameClass, GetName(Ended.SlainBy));
+        }
+
+        private void MI_Move_Overlay_Click(object sender, EventArgs e)
+        {
+            string Name = (string)((ToolStripItem)sender).Tag;
+            LocationAdjust Adjust = new LocationAdjust(Name);
+            switch (Name)
+            {
+                case "LiveDPS1": Options.LiveDPS1Adjust = Adjust; break;
+                case "LiveDPS2": Options.LiveDPS2Adjust = Adjust; break;
+                case "CompletedDPS": Options.CompletedAdjust = Adjust; break;
+                default: Options.TankingAdjust = Adjust; break;
+            }
+            Adjust.ShowDialog(this);
+            if (MonitoredFile == null || !ShowOption(Name))
+                Overlay(Name).Hide();
         }
 
         #endregion
