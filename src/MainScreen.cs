@@ -1408,6 +1408,10 @@ namespace VelroVel
         private void MI_Advanced_Options_Click(object sender, EventArgs e)
         {
             new AdvancedOptions(this).ShowDialog(this);
+            // Save restarts the program; under Mono the exit from inside the dialog leaves this
+            // window's message loop running after the window is gone
+            if (IsDisposed)
+                Environment.Exit(0);
         }
 
         private void MI_Backup_Options_Click(object sender, EventArgs e)
