@@ -96,6 +96,22 @@ namespace VelroVel.Tests
         }
 
         [Fact]
+        public void AutoMonitorStartsWithTheWindow()
+        {
+            Options.DefaultAutoMonitor = true;
+            Options.DefaultAutoMonitorFile = WriteLog("eqlog_Velro_test.txt", TwoFights);
+            using (MainScreen Screen = new MainScreen())
+            {
+                Assert.Empty(Screen.Fights);
+                Screen.Show();
+                Application.DoEvents();
+                Assert.Single(Screen.Fights);
+                Assert.Equal(2, Screen.Parser.ActiveFights.Count + Screen.Fights.Count);
+                Assert.True(Get<ToolStripMenuItem>(Screen, "MI_Stop_Monitoring").Enabled);
+            }
+        }
+
+        [Fact]
         public void CheckFileTakesOnlyStampedLogs()
         {
             using (MainScreen Screen = new MainScreen())
