@@ -105,7 +105,7 @@ namespace VelroVel.Tests
                 Assert.Empty(Screen.Fights);
                 Screen.Show();
                 Application.DoEvents();
-                Assert.Single(Screen.Fights);
+                Assert.Equal("an orc pawn", Screen.Fights[0].OpponentName);
                 Assert.Equal(2, Screen.Parser.ActiveFights.Count + Screen.Fights.Count);
                 Assert.True(Get<ToolStripMenuItem>(Screen, "MI_Stop_Monitoring").Enabled);
             }
