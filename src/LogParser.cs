@@ -629,20 +629,18 @@ namespace VelroVel
             }
             else if ((M = GroupLine.Match(Text)).Success)
             {
-                bool Joined = M.Groups["w"].Value == "joined";
+                bool Joined = M.Groups["w"].Value == "joined", Raid = M.Groups["g"].Value == "raid";
+                int Member = Number(M, "n");
                 if (Joined)
-                    MainScreen.TrackedPlayerNumbers.Add(Number(M, "n"));
-                if (Number(M, "n") != MainScreen.PlayerNumber)
                 {
-                    if (Joined && Party == PartyType.Solo)
-                        Party = M.Groups["g"].Value == "raid" ? PartyType.Raid : PartyType.Group;
-                    else if (Joined && M.Groups["g"].Value == "raid")
+                    MainScreen.TrackedPlayerNumbers.Add(Member);
+                    if (Raid)
                         Party = PartyType.Raid;
+                    else if (Party == PartyType.Solo)
+                        Party = PartyType.Group;
                 }
-                else if (Joined)
-                    Party = M.Groups["g"].Value == "raid" ? PartyType.Raid : (Party == PartyType.Raid ? PartyType.Raid : PartyType.Group);
-                else
-                    Party = M.Groups["g"].Value == "raid" || Party == PartyType.Group ? PartyType.Solo : Party;
+                else if (Member == MainScreen.PlayerNumber && (Raid || Party == PartyType.Group))
+                    Party = PartyType.Solo;
             }
             else if (Text == "You have been removed from the group." || Text == "Your group has been disbanded.")
                 Party = Party == PartyType.Group ? PartyType.Solo : Party;

@@ -94,6 +94,19 @@ namespace VelroVel.Tests
         }
 
         [Fact]
+        public void PartyFollowsGroupAndRaidMessages()
+        {
+            using (MainScreen Screen = Read("You slash a rat for 5 points of damage.", "A rat died.",
+                "You have joined the raid.", "You slash a bat for 5 points of damage.", "A bat died.",
+                "Tanko has joined the group.", "You have left the raid.", "You slash a cat for 5 points of damage.", "A cat died.",
+                "Tanko has joined the group.", "You slash a dog for 5 points of damage.", "A dog died.",
+                "Tanko has left the group.", "You slash an eel for 5 points of damage.", "An eel died.",
+                "You have left the group.", "You slash a fox for 5 points of damage."))
+                Assert.Equal(new[] { PartyType.Solo, PartyType.Raid, PartyType.Solo, PartyType.Group, PartyType.Group, PartyType.Solo },
+                    Screen.Fights.Select(F => F.Party).ToArray());
+        }
+
+        [Fact]
         public void SpellsFromBeforeTheStartJoinTheFight()
         {
             using (MainScreen Screen = Read("You begin casting Early Spell.", "+4 You begin casting Late Spell.", "+5 You slash a gnoll for 5 points of damage."))
