@@ -601,11 +601,19 @@ namespace VelroVel
             DamageGraphNames = Players.Select(GetName).ToList();
             P_Damage_Graph.Invalidate();
 
-            DD_Hit_Attack_Type.Items.Clear();
-            DD_Hit_Attack_Type.Items.Add(AttackType.Total);
-            foreach (AttackType Type in CurrentFight.GetAtkTypes(Player))
-                DD_Hit_Attack_Type.Items.Add(Type);
-            DD_Hit_Attack_Type.SelectedIndex = 0;
+            FillAttackTypes(DD_Hit_Attack_Type, CurrentFight.GetAtkTypes(Player));
+        }
+
+        /// <summary>
+        /// Total and then the fight's attack types, with Total picked so the spread fills.
+        /// </summary>
+        private static void FillAttackTypes(ComboBox List, List<AttackType> Types)
+        {
+            List.Items.Clear();
+            List.Items.Add(AttackType.Total);
+            foreach (AttackType Type in Types)
+                List.Items.Add(Type);
+            List.SelectedIndex = 0;
         }
 
         private void DGV_Breakdown_DD_SelectionChanged(object sender, EventArgs e)
@@ -716,11 +724,7 @@ namespace VelroVel
             LV_Tanking_Hit_Counts.Items.Clear();
             TankGraph = CurrentFight.GraphTank(Tank);
             P_Tank_Graph.Invalidate();
-            DD_Tank_Attack_Type.Items.Clear();
-            DD_Tank_Attack_Type.Items.Add(AttackType.Total);
-            foreach (AttackType Type in CurrentFight.GetTankAtkTypes(Tank))
-                DD_Tank_Attack_Type.Items.Add(Type);
-            DD_Tank_Attack_Type.SelectedIndex = 0;
+            FillAttackTypes(DD_Tank_Attack_Type, CurrentFight.GetTankAtkTypes(Tank));
         }
 
         private void LV_Tanking_Attack_Types_SelectedIndexChanged(object sender, EventArgs e)
