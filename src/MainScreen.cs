@@ -340,9 +340,13 @@ namespace VelroVel
             catch (IOException) { }
             catch (UnauthorizedAccessException) { }
 
-            if (FirstLine != null && FirstLine.Length >= 26 && FirstLine[0] == '[' && FirstLine[25] == ']'
-                && DateTime.TryParseExact(FirstLine.Substring(1, 24), "ddd MMM d HH:mm:ss yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime Stamp))
-                return true;
+            if (FirstLine != null && FirstLine.Length >= 26 && FirstLine[0] == '[' && FirstLine[25] == ']')
+                try
+                {
+                    LogLine.ParseDateTimeSearch(FirstLine);
+                    return true;
+                }
+                catch (FormatException) { }
 
             MessageBox.Show(this, "This file is not an EverQuest log file:\n" + FileName, "VelroVel", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return false;
