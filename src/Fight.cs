@@ -2831,10 +2831,10 @@ namespace VelroVel {
 
             foreach (ListViewItem LVI in ReturnList) {
                 long Count = 0;
-                // Interval buckets are half-open and the last bucket starts before End. In "Split"
-                // mode each bucket is counted on its own. Otherwise the count carries forward as a
-                // running total.
-                for (long TimeIndex = Start; TimeIndex < End; TimeIndex += interval) {
+                // Interval buckets are half-open and cover Start through End, the fight's last
+                // second. In "Split" mode each bucket is counted on its own. Otherwise the count
+                // carries forward as a running total.
+                for (long TimeIndex = Start; TimeIndex <= End; TimeIndex += interval) {
                     if (format == "Split")
                         Count = 0;
                     foreach (Damage CurrentDamage in MasterDamageList)

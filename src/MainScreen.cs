@@ -439,7 +439,7 @@ namespace VelroVel
 
             if (MonitoredFile != null && Options.ShowCompletedDPSOverlay && NewFight.OpponentQDPS.DamageTaken >= Options.MinDamageCompletedDPS)
                 ShowCompletedFight(NewFight);
-            if (Options.AutoClipboard && NewFight.OpponentQDPS.DamageTaken >= Options.AutoClipboardSize)
+            if (MonitoredFile != null && Options.AutoClipboard && NewFight.OpponentQDPS.DamageTaken >= Options.AutoClipboardSize)
             {
                 Send(NewFight);
                 if (Options.ClipboardSound)
@@ -884,9 +884,10 @@ namespace VelroVel
             List<object[]> Rows = OverviewRows(SelectedFight, CB_Combine_Pets.Checked);
             List<string> Fields = new List<string>();
             if (Options.ShowOpponent)
+            {
                 Fields.Add(SelectedFight.OpponentName + " in " + SelectedFight.Duration + "s");
-            if (Options.ShowTotalDamage)
                 Fields.Add("Total " + SelectedFight.OpponentQDPS.DamageTaken);
+            }
             int Rank = 0;
             foreach (object[] Row in Rows.Where(R => (string)R[0] != "Total").Take(Options.ShowTopPlayers))
             {
@@ -922,7 +923,7 @@ namespace VelroVel
             string Piece = Options.DefaultOutputChannel;
             foreach (string Field in Line.Substring(Options.DefaultOutputChannel.Length + 1).Split(new[] { " " + Options.DefaultSeparator + " " }, StringSplitOptions.None))
             {
-                if (Piece != Options.DefaultOutputChannel && Piece.Length + Options.DefaultSeparator.Length + Field.Length + 3 > ChatLineLength)
+                if (Piece != Options.DefaultOutputChannel && Piece.Length + Options.DefaultSeparator.Length + Field.Length + 2 > ChatLineLength)
                 {
                     SendQueue.Enqueue(Piece);
                     Piece = Options.DefaultOutputChannel;
@@ -1200,9 +1201,14 @@ namespace VelroVel
             List<List<string>> Columns = CompletedRows(Ended);
             ClassType Own = ClassOf(PlayerNumber);
             HashSet<string> SameClass = new HashSet<string>(Columns[0].Where(Name => Own != ClassType.Unknown && Name2Num.ContainsKey(Name) && ClassOf(Name2Num[Name]) == Own));
+            // With combined rows the kill shot goes to the "<Owner> + pets" row of the killer's pair.
+            string Killer = GetName(Ended.SlainBy);
+            int Pair = GlobalPetList.Contains(Ended.SlainBy) ? GlobalPetList.IndexOf(Ended.SlainBy) : GlobalOwnerList.IndexOf(Ended.SlainBy);
+            if (Options.LiveDPSCombinePets && Pair >= 0 && Columns[0].Contains(GetName(GlobalCombinedList[Pair])))
+                Killer = GetName(GlobalCombinedList[Pair]);
             Options.CompletedDPS.DisplayTime = Options.ShowCompletedFightsFor;
             Options.CompletedDPS.SetDPS(Ended.OpponentName, Ended.Duration.ToString(), Columns[0], Columns[1], Columns[2], Columns[3], Columns[4], Columns[5],
-                SameClass, GetName(Ended.SlainBy));
+                SameClass, Killer);
         }
 
         private void MI_Move_Overlay_Click(object sender, EventArgs e)

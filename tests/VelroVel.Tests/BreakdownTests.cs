@@ -77,6 +77,8 @@ namespace VelroVel.Tests
             Assert.Equal(new[] { "Velro", "3100", "410" }, Cells("LV_Damage_Analysis", 0));
             Get<ComboBox>(Screen, "DD_Analysis_Format").Text = "Running";
             Assert.Equal(new[] { "Velro", "3100", "3510" }, Cells("LV_Damage_Analysis", 0));
+            Get<ComboBox>(Screen, "DD_Analysis_Interval").Text = "1";
+            Assert.Equal(new[] { "3100", "3510" }, Cells("LV_Damage_Analysis", 0).Skip(9).ToArray());
         }
 
         [Fact]

@@ -49,7 +49,13 @@ namespace VelroVel.Tests
                     "Necky", "1000", "1000", "", "", "" }, Screen.LiveValues(Live).ToArray());
                 Assert.Equal(new[] { "Velro tanking a dragon", "12000", "6000", "12000", "12000", "12000", "50%", "Tanking", "Tanko" }, Screen.TankingValues(Live).ToArray());
 
-                Screen.Parser.EndAllFights();
+                // The pet's kill shot turns its owner's combined row (row 1, under the header) red.
+                Options.MinDamageCompletedDPS = 1000;
+                File.AppendAllLines(Options.Fileloaded, Stamp("+2 A dragon has been slain by Gobaner!"));
+                Call(Screen, "TMR_Monitor_Tick", null, EventArgs.Empty);
+                System.Drawing.Bitmap Image = Get<System.Drawing.Bitmap>(Options.CompletedDPS, "OutputImage");
+                Assert.Contains(Enumerable.Range(41, 130).SelectMany(X => Enumerable.Range(38, 15).Select(Y => Image.GetPixel(X, Y))),
+                    C => C.R == 255 && C.G == 64 && C.B == 64);
                 List<List<string>> Completed = Screen.CompletedRows(Screen.Fights[0]);
                 Assert.Equal(new[] { "Name", "Velro + pets", "Tanko", "Necky" }, Completed[0].ToArray());
                 Assert.Equal(new[] { "Damage", "320000", "90000", "1000" }, Completed[1].ToArray());

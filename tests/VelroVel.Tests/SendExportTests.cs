@@ -47,7 +47,6 @@ namespace VelroVel.Tests
         {
             Fight Orc = Screen.Fights[0];
             Options.ShowOpponent = false;
-            Options.ShowTotalDamage = false;
             Options.ShowSpecials = false;
             Options.ShowSDPS = true;
             Options.ShowDPS = true;
@@ -55,12 +54,14 @@ namespace VelroVel.Tests
             Options.ShowPercentage = true;
             Options.ShowTopPlayers = 1;
             Options.DefaultSeparator = "/";
-            Assert.Equal("/GU 1. Tanko 566 sdps 566 dps 56.7%", Screen.SendText(Orc));
+            Assert.Equal("/GU 1. Tanko 1700 566 sdps 566 dps 56.7%", Screen.SendText(Orc));
 
             Get<CheckBox>(Screen, "CB_Combine_Pets").Checked = false;
+            Options.ShowOpponent = true;
+            Options.ShowTotalDamage = false;
             Options.ShowTopPlayers = 3;
             Options.ShowSDPS = Options.ShowDPS = Options.ShowPercentage = false;
-            Assert.Equal("/GU 1. Tanko / 2. Velro / 3. Glimmer (Velro)", Screen.SendText(Orc));
+            Assert.Equal("/GU an orc in 3s / Total 3000 / 1. Tanko / 2. Velro / 3. Glimmer (Velro)", Screen.SendText(Orc));
         }
 
         [Fact]
@@ -69,21 +70,17 @@ namespace VelroVel.Tests
             Options.AutoSendSplit = true;
             Options.ShowOpponent = false;
             Options.ShowTopPlayers = 30;
-            Screen.Last_Loaded_Click(WriteLog("eqlog_Velro_big.txt", Enumerable.Range(0, 30).Select(N => "Longnamedplayer" + N + " slashes a rat for " + (100 + N) + " points of damage.").ToArray()), EventArgs.Empty, "Open");
+            Screen.Last_Loaded_Click(WriteLog("eqlog_Velro_big.txt", Enumerable.Range(0, 13).Select(N => "Longnamedplaye" + N + " slashes a rat for " + (100 + N) + " points of damage.").ToArray()), EventArgs.Empty, "Open");
             Screen.Send(Screen.Fights[0]);
             string First = Clipboard.GetText();
-            Assert.True(First.Length <= 255 && First.StartsWith("/GU Total 3435 | 1. Longnamedplayer29 129 | "));
+            Assert.Equal(255, First.Length);
+            Assert.StartsWith("/GU 1. Longnamedplaye12 112 | ", First);
             Assert.True(Screen.TMR_Delay_Send.Enabled);
             Assert.Equal(6000, Screen.TMR_Delay_Send.Interval);
 
-            string All = First;
-            while (Screen.TMR_Delay_Send.Enabled)
-            {
-                Call(Screen, "TMR_Delay_Send_Tick", null, EventArgs.Empty);
-                Assert.StartsWith("/GU ", Clipboard.GetText());
-                All += Clipboard.GetText().Substring(3);
-            }
-            Assert.Contains("| 30. Longnamedplayer0 100", All);
+            Call(Screen, "TMR_Delay_Send_Tick", null, EventArgs.Empty);
+            Assert.Equal("/GU 11. Longnamedplaye2 102 | 12. Longnamedplaye1 101 | 13. Longnamedplaye0 100", Clipboard.GetText());
+            Assert.False(Screen.TMR_Delay_Send.Enabled);
         }
 
         [Fact]
@@ -92,7 +89,11 @@ namespace VelroVel.Tests
             Options.AutoClipboard = true;
             Options.AutoClipboardSize = 3100;
             Clipboard.SetText("nothing");
-            Screen.Last_Loaded_Click(WriteLog("eqlog_Velro_auto.txt", "You slash an orc for 3000 points of damage.", "+60 You slash a rat for 3100 points of damage."), EventArgs.Empty, "Open");
+            string Log = WriteLog("eqlog_Velro_auto.txt", "You slash an orc for 3200 points of damage.", "+60 You slash a rat for 3100 points of damage.");
+            Screen.Last_Loaded_Click(Log, EventArgs.Empty, "Open");
+            Screen.Last_Loaded_Click(Log, EventArgs.Empty, "Monitor");
+            Assert.Equal("nothing", Clipboard.GetText());
+            Call(Screen, "TMR_Monitor_Tick", null, EventArgs.Empty);
             Assert.StartsWith("/GU a rat in 1s", Clipboard.GetText());
         }
 
