@@ -1121,7 +1121,8 @@ namespace VelroVel
         internal List<string> LiveValues(Fight Live)
         {
             List<QuickDPS> Players = LivePlayers(Live, out List<string> Names);
-            QuickDPS Own = Players.FirstOrDefault(Q => Names[Players.IndexOf(Q)] == Player || Names[Players.IndexOf(Q)].StartsWith(Player + " "));
+            int OwnIndex = Names.FindIndex(Name => Name == Player || Name.StartsWith(Player + " "));
+            QuickDPS Own = OwnIndex < 0 ? null : Players[OwnIndex];
             List<string> Values = new List<string>() { Live.OpponentName, Rounded(Live.OpponentQDPS.DamageTaken), Rounded(Live.TotalPCDPS),
                 Rounded(Own == null ? 0 : Own.DamageDealt), Rounded(Own == null ? 0 : Own.PlayerDPS) };
             for (int Index = 0; Index < 4; Index++)
