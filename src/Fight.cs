@@ -1816,7 +1816,7 @@ namespace VelroVel {
 
                 SortableData.Add(NewRow);
             }
-            SortableData = Sort_DataRow_List(SortableData, 1, 3, false);
+            SortableData = Sort_DataRow_List(SortableData, 1, 3, true);
             // Walks backwards from the end and moves the non-melee rows to the back, leaving the
             // Total row at index 0 where it is. Walking backwards stops a moved row from being
             // visited again.
@@ -2193,7 +2193,7 @@ namespace VelroVel {
             NewRow[6] = PlayerHits;
             NewRow[7] = OpponentQDPS.MaxHitTaken;
             // Average hit of the Total row divides by PlayerHits, which counts only non-zero hits.
-            NewRow[8] = (OpponentQDPS.DamageTaken / PlayerHits);
+            NewRow[8] = PlayerHits > 0 ? (OpponentQDPS.DamageTaken / PlayerHits) : 0;
             NewRow[9] = OpponentQDPS.DamageDealt;
             NewRow[10] = OpponentQDPS.MaxHitDealt;
             NewRow[11] = "";
@@ -2482,10 +2482,10 @@ namespace VelroVel {
         #endregion
 
         public void SetFightTime(long Time) {
-            // The first damage entry always sets Start, even when its time is later than the
-            // default. Spells are then collected from Options.AddSpellsBeforeFightStart seconds
-            // before that.
-            if (Time < Start || MasterDamageList.Count == 0) {
+            // The first timed entry (Duration still 0) always sets Start, even when its time is
+            // later than the default. Spells are then collected from
+            // Options.AddSpellsBeforeFightStart seconds before that.
+            if (Time < Start || Duration == 0) {
                 Start = Time;
                 SpellStart = Start - Options.AddSpellsBeforeFightStart;
             }
@@ -2517,11 +2517,9 @@ namespace VelroVel {
             }
 
             // Fight time is only updated when the second changes. Entries from attacker 1 never
-            // move Start or End.
-            if (CurrentDamage.Time != LastTimeIndex) {
-                if (CurrentDamage.Attacker != 1) {
-                    SetFightTime(CurrentDamage.Time);
-                }
+            // move Start or End, nor mark their second as done.
+            if (CurrentDamage.Time != LastTimeIndex && CurrentDamage.Attacker != 1) {
+                SetFightTime(CurrentDamage.Time);
                 LastTimeIndex = CurrentDamage.Time;
             }
 
@@ -2593,9 +2591,10 @@ namespace VelroVel {
                     }
                 }
             }
-            // TotalPCDPS is integer division. Duration is at least 1 here, because SetFightTime
-            // runs before any entry reaches this line.
-            TotalPCDPS = OpponentQDPS.DamageTaken / Duration;
+            // TotalPCDPS is integer division. Duration stays 0 while only attacker 1 entries
+            // are in.
+            if (Duration > 0)
+                TotalPCDPS = OpponentQDPS.DamageTaken / Duration;
         }
         public void AddSpell(Spell CurrentSpell) {
             MasterSpellList.Add(CurrentSpell);
@@ -3372,7 +3371,11 @@ namespace VelroVel {
             foreach (Damage CurrentDamage in MasterDamageList)
                 if (CurrentDamage.Opponent == Opponent) {
                     Temp = "<Row>";
-                    Temp = Temp + "<Cell><Data ss:Type=\"Number\">" + CurrentDamage.LineCount.ToString() + "</Data></Cell>";
+                    Line = CurrentDamage.LineCount.ToString();
+                    while (Line.Length < 10) {
+                        Line = "0" + Line;
+                    }
+                    Temp = Temp + "<Cell><Data ss:Type=\"Number\">" + Line + "</Data></Cell>";
                     // Times are written from 1, counted from the fight start.
                     FilePosition = ((long)CurrentDamage.Time - (long)Start + 1);
                     Temp = Temp + "<Cell><Data ss:Type=\"Number\">" + FilePosition.ToString() + "</Data></Cell>";
@@ -3395,8 +3398,8 @@ namespace VelroVel {
                 }
             // One extra row for the header, so the filter range and row count cover it.
             ct++;
-            // Rows sort as whole XML strings. The first sheet's line number is not padded, so its
-            // rows sort as text, not by number.
+            // Rows sort as whole XML strings. The line number is padded to 10 digits, so the
+            // rows sort in log order.
             AttacksList.Sort();
             ReturnList.Add("<Worksheet ss:Name=\"Player DPS\">");
             // The filter range spans from the header to the last data row across 8 columns.

@@ -55,8 +55,8 @@ namespace VelroVel
         
         public LogLine(string line)
         {
-            // Index 25 throws on lines shorter than 26 characters.
-            if (line[0] != '[' || line[25] != ']') return;
+            // Lines shorter than 26 characters have no room for the stamp.
+            if (line.Length < 26 || line[0] != '[' || line[25] != ']') return;
             Timestamp = ParseDateTime(line);
 
             // Ticks are 100 ns units, so 10,000,000 ticks make one whole second.

@@ -199,7 +199,7 @@ namespace VelroVel
         public static string CellColor1 = "Black";
         public static string CellColorCode1 = "#000000";
         public static string CellColor2 = "MidnightBlue";
-        public static string CellColorCode2 = "#000080";
+        public static string CellColorCode2 = "#191970";
         public static string BackgroundColor = "Black";
         /// <summary>
         /// Each FontSize preset pairs a font value with a file value, for example RegularFont "2"

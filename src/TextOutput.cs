@@ -501,6 +501,11 @@ namespace VelroVel
 				ScrollerLocation[i] = new Point(ScrollerLocation[i].X, ScrollerLocation[i].Y - 1);
 				if (ScrollerLocation[i].Y + ScrollerImage[i].Height < 0)
 				{
+					ScrollerImage[i].Dispose();
+					ScrollerImage80[i].Dispose();
+					ScrollerImage60[i].Dispose();
+					ScrollerImage40[i].Dispose();
+					ScrollerImage20[i].Dispose();
 					ScrollerLocation.RemoveAt(i);
 					ScrollerImage.RemoveAt(i);
 					ScrollerImage80.RemoveAt(i);
@@ -525,6 +530,11 @@ namespace VelroVel
 				ScrollerTimer[i]++;
 				if (ScrollerTimer[i] > FaderTimer)
 				{
+					ScrollerImage[i].Dispose();
+					ScrollerImage80[i].Dispose();
+					ScrollerImage60[i].Dispose();
+					ScrollerImage40[i].Dispose();
+					ScrollerImage20[i].Dispose();
 					ScrollerLocation.RemoveAt(i);
 					ScrollerImage.RemoveAt(i);
 					ScrollerImage80.RemoveAt(i);

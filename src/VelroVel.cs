@@ -219,7 +219,7 @@ namespace VelroVel
         /// </summary>
         int System.Collections.IComparer.Compare(Object x, Object y)
         {
-            return (int)(((QuickDPS)x).DamageDealt - ((QuickDPS)y).DamageDealt);
+            return ((QuickDPS)x).DamageDealt.CompareTo(((QuickDPS)y).DamageDealt);
         }
     }
 }

@@ -66,21 +66,19 @@ namespace VelroVel.Custom_Controls
                     end = txtSize.Width + 1 + (((Width - txtSize.Width) / 2));
                     txtStart = start + 1;
                     g.DrawLine(p, 0, 6, start, 6);
-                    // The right-hand end uses the clip rectangle, so a partial repaint draws lines
-                    // against the clip size instead of the control size.
-                    g.DrawLine(p, end, 6, e.ClipRectangle.Width - 2, 6);
+                    g.DrawLine(p, end, 6, Width - 2, 6);
                     break;
                 case Alignment.Left:                   
                     end = txtSize.Width + 8;
                     g.DrawLine(p, 0, 6, 6, 6);
-                    g.DrawLine(p, end - fontOffset, 6, e.ClipRectangle.Width - 2, 6);
+                    g.DrawLine(p, end - fontOffset, 6, Width - 2, 6);
                     break;
                 case Alignment.Right:                    
                     start = this.Width - txtSize.Width - 9;
-                    end = e.ClipRectangle.Width - 7;
+                    end = Width - 7;
                     txtStart = start + 1;
                     g.DrawLine(p, 0, 6, start, 6);
-                    g.DrawLine(p, end, 6, e.ClipRectangle.Width - 2, 6);
+                    g.DrawLine(p, end, 6, Width - 2, 6);
                     break;
                 // Any other Alignment value draws no top line, only the text at x = 7 and the side
                 // and bottom edges.
@@ -88,9 +86,11 @@ namespace VelroVel.Custom_Controls
                     break;
             }
             e.Graphics.DrawString(Text, Font, sb, new PointF(txtStart, 0));
-            g.DrawLine(p, 0,6,0,e.ClipRectangle.Height - 2);
-            g.DrawLine(p, e.ClipRectangle.Width - 1, 6, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 2);
-            g.DrawLine(p, e.ClipRectangle.Width - 2, e.ClipRectangle.Height - 2, 0, e.ClipRectangle.Height - 2);
+            g.DrawLine(p, 0,6,0,Height - 2);
+            g.DrawLine(p, Width - 1, 6, Width - 1, Height - 2);
+            g.DrawLine(p, Width - 2, Height - 2, 0, Height - 2);
+            sb.Dispose();
+            p.Dispose();
         }
     }
 }

@@ -107,6 +107,19 @@ namespace VelroVel.Tests
         }
 
         [Fact]
+        public void UnnamedHitsNeitherStartNorHoldUpTheFightTime()
+        {
+            Options.CustomServer = true;
+            using (MainScreen Screen = Read("A gnoll was hit by non-melee for 100 points of damage.", "You slash a gnoll for 200 points of damage.",
+                "+1 A gnoll was hit by non-melee for 100 points of damage.", "Tanko slashes a gnoll for 300 points of damage."))
+            {
+                Fight Gnoll = Screen.Fights.Single();
+                Assert.Equal((500L, 2L), (Gnoll.OpponentQDPS.DamageTaken, Gnoll.Duration));
+                Assert.Equal(Gnoll.MasterDamageList.Min(D => D.Time), Gnoll.Start);
+            }
+        }
+
+        [Fact]
         public void SpellsFromBeforeTheStartJoinTheFight()
         {
             using (MainScreen Screen = Read("You begin casting Early Spell.", "+4 You begin casting Late Spell.", "+5 You slash a gnoll for 5 points of damage."))

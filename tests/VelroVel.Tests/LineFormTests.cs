@@ -126,6 +126,16 @@ namespace VelroVel.Tests
         }
 
         [Fact]
+        public void ShortOrUnstampedLinesLeaveLogLineEmpty()
+        {
+            foreach (string Line in new[] { "", "[Sat Dec 12 20:00:01", "You slash a gnoll for 100 points of damage." })
+            {
+                LogLine Current = new LogLine(Line);
+                Assert.Equal((null, 0L), (Current.Text, Current.TimeSec));
+            }
+        }
+
+        [Fact]
         public void ALineThatThrowsIsWrittenToTheErrorLog()
         {
             string Log = WriteLog("eqlog_Velro_test.txt", "You hit a gnoll for 99999999999999999999 points of fire damage by Nuke.", "You slash a gnoll for 5 points of damage.");

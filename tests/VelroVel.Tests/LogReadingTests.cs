@@ -76,6 +76,18 @@ namespace VelroVel.Tests
         }
 
         [Fact]
+        public void TheOverviewOfAFightWithoutPlayerHitsHasNoAverageHit()
+        {
+            Options.DontShowNoDamagePlayers = false;
+            using (MainScreen Screen = new MainScreen())
+            {
+                Screen.Parser.ParseLine(Stamp("A gnoll bites YOU for 50 points of damage.")[0]);
+                Screen.Parser.LatestFight().Overview_Damage(false);
+                Assert.Equal(0L, Row(Screen.DT_Overview_Damage_Individual, "Total")[8]);
+            }
+        }
+
+        [Fact]
         public void MonitorReadsWhatIsAppended()
         {
             using (MainScreen Screen = new MainScreen())

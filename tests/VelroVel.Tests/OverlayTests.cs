@@ -67,6 +67,18 @@ namespace VelroVel.Tests
         }
 
         [Fact]
+        public void LiveBarsOrderDamageBeyondTheIntRange()
+        {
+            using (MainScreen Screen = new MainScreen())
+            {
+                Screen.Last_Loaded_Click(WriteLog("eqlog_Velro_test.txt", "Tanko slashes a dragon for 1 point of damage.",
+                    "You hit a dragon for 3000000000 points of fire damage by Pyre."), EventArgs.Empty, "Monitor");
+                Screen.LivePlayers(Screen.Parser.LatestFight(), out List<string> Names);
+                Assert.Equal(new[] { "Velro", "Tanko" }, Names.ToArray());
+            }
+        }
+
+        [Fact]
         public void AMovedOverlayKeepsItsPlaceAfterARestart()
         {
             using (MainScreen Screen = new MainScreen())
