@@ -790,7 +790,7 @@ namespace VelroVel {
                 decimal CritPerc;
                 for (int Count0 = 0; Count0 < SpellName.Count; Count0++) {
                     if (CritCount[Count0] == 0) {
-                        CritPerc = (decimal)0;
+                        CritPerc = 0;
                     }
                     else {
                         // The luck share is measured against crits, not against hits.
@@ -3243,7 +3243,7 @@ namespace VelroVel {
             long Temp = 0;
             foreach (Damage CurrentDamage in MasterDamageList)
                 if (CurrentDamage.Opponent == player) {
-                    Temp = (long)CurrentDamage.Time - Start;
+                    Temp = CurrentDamage.Time - Start;
                     Line = CurrentDamage.LineCount.ToString();
                     // Line numbers are padded to 10 digits so that sorting the strings orders them
                     // by line.
@@ -3262,7 +3262,7 @@ namespace VelroVel {
             }
             foreach (Heal CurrentHeal in MasterHealList)
                 if (CurrentHeal.Healee == player) {
-                    Temp = (long)CurrentHeal.Time - Start;
+                    Temp = CurrentHeal.Time - Start;
                     Line = CurrentHeal.LineCount.ToString();
                     while (Line.Length < 10)
                         Line = "0" + Line;
@@ -3377,7 +3377,7 @@ namespace VelroVel {
                     }
                     Temp = Temp + "<Cell><Data ss:Type=\"Number\">" + Line + "</Data></Cell>";
                     // Times are written from 1, counted from the fight start.
-                    FilePosition = ((long)CurrentDamage.Time - (long)Start + 1);
+                    FilePosition = (CurrentDamage.Time - Start + 1);
                     Temp = Temp + "<Cell><Data ss:Type=\"Number\">" + FilePosition.ToString() + "</Data></Cell>";
                     Num2Name.TryGetValue(CurrentDamage.Attacker, out TempName);
                     if (PetList.Contains(CurrentDamage.Attacker)) {
@@ -3446,7 +3446,7 @@ namespace VelroVel {
                         Line = "0" + Line;
                     }
                     Temp = Temp + "<Cell><Data ss:Type=\"Number\">" + Line + "</Data></Cell>";
-                    FilePosition = ((long)CurrentDamage.Time - (long)Start + 1);
+                    FilePosition = (CurrentDamage.Time - Start + 1);
                     Temp = Temp + "<Cell><Data ss:Type=\"Number\">" + FilePosition.ToString() + "</Data></Cell>";
                     Num2Name.TryGetValue(CurrentDamage.Attacker, out TempName);
                     Temp = Temp + "<Cell><Data ss:Type=\"String\">" + TempName + "</Data></Cell>";
@@ -3562,7 +3562,7 @@ namespace VelroVel {
                         Line = "0" + Line;
                     }
                     Temp = Temp + "<Cell><Data ss:Type=\"Number\">" + Line + "</Data></Cell>";
-                    FilePosition = ((long)CurrentHeal.Time - (long)Start + 1);
+                    FilePosition = (CurrentHeal.Time - Start + 1);
                     Temp = Temp + "<Cell><Data ss:Type=\"Number\">" + FilePosition.ToString() + "</Data></Cell>";
                     Num2Name.TryGetValue(CurrentHeal.Healer, out TempName);
                     if (PetList.Contains(CurrentHeal.Healer)) {
@@ -3623,7 +3623,7 @@ namespace VelroVel {
                         Line = "0" + Line;
                     }
                     Temp = Temp + "<Cell><Data ss:Type=\"Number\">" + Line + "</Data></Cell>";
-                    FilePosition = ((long)CurrentHeal.Time - (long)Start + 1);
+                    FilePosition = (CurrentHeal.Time - Start + 1);
                     Temp = Temp + "<Cell><Data ss:Type=\"Number\">" + FilePosition.ToString() + "</Data></Cell>";
                     Num2Name.TryGetValue(CurrentHeal.Healer, out TempName);
                     if (PetList.Contains(CurrentHeal.Healer)) {

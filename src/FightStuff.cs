@@ -75,9 +75,6 @@ namespace VelroVel
         public double AHPS = 0;
         public double FHPS = 0;
 
-        /// <summary>
-        /// CurrentHeal.Time is compared as-is but stored truncated to a long.
-        /// </summary>
         public void CountHeals(Heal CurrentHeal)
         {
             // Every heal counts toward the overall totals first, whatever its critical or luck
@@ -133,8 +130,8 @@ namespace VelroVel
 
             // A Start of 0 means no heal has been seen yet, so the first heal always sets it.
             // After that, only earlier times move it back.
-            if (CurrentHeal.Time < Start || Start == 0) Start = (long)CurrentHeal.Time;
-            if (CurrentHeal.Time > End) End = (long)CurrentHeal.Time;
+            if (CurrentHeal.Time < Start || Start == 0) Start = CurrentHeal.Time;
+            if (CurrentHeal.Time > End) End = CurrentHeal.Time;
             // Duration counts both end seconds and stays at least 1, so a single heal gives 1
             // rather than 0 and AHPS or FHPS can divide by it safely. For example, Start 100 and
             // End 160 give 61.

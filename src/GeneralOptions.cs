@@ -23,7 +23,7 @@ namespace VelroVel
 
             // This overload keeps a MainScreen reference, but the handlers take it from Owner, so
             // the form must be shown with the main screen as owner.
-            this.MainScreen = (MainScreen)MainScreen;
+            this.MainScreen = MainScreen;
         }
 
         public GeneralOptions()

@@ -88,11 +88,11 @@ namespace VelroVel
 		/// Shadow brushes at the same five alpha steps as the text colours, so text and outline
 		/// fade together.
 		/// </summary>
-		private Brush Black = (Brush)new SolidBrush(Color.FromArgb(255, 0, 0, 0));
-		private Brush Black80 = (Brush)new SolidBrush(Color.FromArgb(204, 0, 0, 0));
-		private Brush Black60 = (Brush)new SolidBrush(Color.FromArgb(153, 0, 0, 0));
-		private Brush Black40 = (Brush)new SolidBrush(Color.FromArgb(102, 0, 0, 0));
-		private Brush Black20 = (Brush)new SolidBrush(Color.FromArgb(51, 0, 0, 0));
+		private Brush Black = new SolidBrush(Color.FromArgb(255, 0, 0, 0));
+		private Brush Black80 = new SolidBrush(Color.FromArgb(204, 0, 0, 0));
+		private Brush Black60 = new SolidBrush(Color.FromArgb(153, 0, 0, 0));
+		private Brush Black40 = new SolidBrush(Color.FromArgb(102, 0, 0, 0));
+		private Brush Black20 = new SolidBrush(Color.FromArgb(51, 0, 0, 0));
 
 		private Font ScrollerFont;
 		private float TimerFontSize = 12;
@@ -133,11 +133,11 @@ namespace VelroVel
 
 			// Alphas 255, 204, 153, 102 and 51 are 100, 80, 60, 40 and 20 percent of 255, matching
 			// the pre-faded scroller copies.
-			Colour = (Brush)new SolidBrush(Color.FromArgb(255, 255, 255, 0));//Yellow for most
-			Colour80 = (Brush)new SolidBrush(Color.FromArgb(204, 255, 255, 0));
-			Colour60 = (Brush)new SolidBrush(Color.FromArgb(153, 255, 255, 0));
-			Colour40 = (Brush)new SolidBrush(Color.FromArgb(102, 255, 255, 0));
-			Colour20 = (Brush)new SolidBrush(Color.FromArgb(51, 255, 255, 0));
+			Colour = new SolidBrush(Color.FromArgb(255, 255, 255, 0));//Yellow for most
+			Colour80 = new SolidBrush(Color.FromArgb(204, 255, 255, 0));
+			Colour60 = new SolidBrush(Color.FromArgb(153, 255, 255, 0));
+			Colour40 = new SolidBrush(Color.FromArgb(102, 255, 255, 0));
+			Colour20 = new SolidBrush(Color.FromArgb(51, 255, 255, 0));
 			
 			// Window size equals bitmap size, because SetBitmap shows the image as the whole
 			// window.
@@ -182,83 +182,83 @@ namespace VelroVel
 		{
 			if (NewColour == "Yellow")
 			{
-				Colour = (Brush)new SolidBrush(Color.FromArgb(255, 255, 255, 0));//Yellow for most
-				Colour80 = (Brush)new SolidBrush(Color.FromArgb(204, 255, 255, 0));
-				Colour60 = (Brush)new SolidBrush(Color.FromArgb(153, 255, 255, 0));
-				Colour40 = (Brush)new SolidBrush(Color.FromArgb(102, 255, 255, 0));
-				Colour20 = (Brush)new SolidBrush(Color.FromArgb(51, 255, 255, 0));
+				Colour = new SolidBrush(Color.FromArgb(255, 255, 255, 0));//Yellow for most
+				Colour80 = new SolidBrush(Color.FromArgb(204, 255, 255, 0));
+				Colour60 = new SolidBrush(Color.FromArgb(153, 255, 255, 0));
+				Colour40 = new SolidBrush(Color.FromArgb(102, 255, 255, 0));
+				Colour20 = new SolidBrush(Color.FromArgb(51, 255, 255, 0));
 			}
 			else if (NewColour == "White")
 			{
-				Colour = (Brush)new SolidBrush(Color.FromArgb(255, 255, 255, 255));
-				Colour80 = (Brush)new SolidBrush(Color.FromArgb(204, 255, 255, 255));
-				Colour60 = (Brush)new SolidBrush(Color.FromArgb(153, 255, 255, 255));
-				Colour40 = (Brush)new SolidBrush(Color.FromArgb(102, 255, 255, 255));
-				Colour20 = (Brush)new SolidBrush(Color.FromArgb(51, 255, 255, 255));
+				Colour = new SolidBrush(Color.FromArgb(255, 255, 255, 255));
+				Colour80 = new SolidBrush(Color.FromArgb(204, 255, 255, 255));
+				Colour60 = new SolidBrush(Color.FromArgb(153, 255, 255, 255));
+				Colour40 = new SolidBrush(Color.FromArgb(102, 255, 255, 255));
+				Colour20 = new SolidBrush(Color.FromArgb(51, 255, 255, 255));
 			}
 			else if (NewColour == "Light Blue")
 			{
-				Colour = (Brush)new SolidBrush(Color.FromArgb(255, 160, 160, 255));
-				Colour80 = (Brush)new SolidBrush(Color.FromArgb(204, 160, 160, 255));
-				Colour60 = (Brush)new SolidBrush(Color.FromArgb(153, 160, 160, 255));
-				Colour40 = (Brush)new SolidBrush(Color.FromArgb(102, 160, 160, 255));
-				Colour20 = (Brush)new SolidBrush(Color.FromArgb(51, 160, 160, 255));
+				Colour = new SolidBrush(Color.FromArgb(255, 160, 160, 255));
+				Colour80 = new SolidBrush(Color.FromArgb(204, 160, 160, 255));
+				Colour60 = new SolidBrush(Color.FromArgb(153, 160, 160, 255));
+				Colour40 = new SolidBrush(Color.FromArgb(102, 160, 160, 255));
+				Colour20 = new SolidBrush(Color.FromArgb(51, 160, 160, 255));
 			}
 			else if (NewColour == "Light Green")
 			{
-				Colour = (Brush)new SolidBrush(Color.FromArgb(255, 128, 255, 128));
-				Colour80 = (Brush)new SolidBrush(Color.FromArgb(204, 128, 255, 128));
-				Colour60 = (Brush)new SolidBrush(Color.FromArgb(153, 128, 255, 128));
-				Colour40 = (Brush)new SolidBrush(Color.FromArgb(102, 128, 255, 128));
-				Colour20 = (Brush)new SolidBrush(Color.FromArgb(51, 128, 255, 128));
+				Colour = new SolidBrush(Color.FromArgb(255, 128, 255, 128));
+				Colour80 = new SolidBrush(Color.FromArgb(204, 128, 255, 128));
+				Colour60 = new SolidBrush(Color.FromArgb(153, 128, 255, 128));
+				Colour40 = new SolidBrush(Color.FromArgb(102, 128, 255, 128));
+				Colour20 = new SolidBrush(Color.FromArgb(51, 128, 255, 128));
 			}
 			else if (NewColour == "Pink")
 			{
-				Colour = (Brush)new SolidBrush(Color.FromArgb(255, 255, 64, 192));
-				Colour80 = (Brush)new SolidBrush(Color.FromArgb(204, 255, 64, 192));
-				Colour60 = (Brush)new SolidBrush(Color.FromArgb(153, 255, 64, 192));
-				Colour40 = (Brush)new SolidBrush(Color.FromArgb(102, 255, 64, 192));
-				Colour20 = (Brush)new SolidBrush(Color.FromArgb(51, 255, 64, 192));
+				Colour = new SolidBrush(Color.FromArgb(255, 255, 64, 192));
+				Colour80 = new SolidBrush(Color.FromArgb(204, 255, 64, 192));
+				Colour60 = new SolidBrush(Color.FromArgb(153, 255, 64, 192));
+				Colour40 = new SolidBrush(Color.FromArgb(102, 255, 64, 192));
+				Colour20 = new SolidBrush(Color.FromArgb(51, 255, 64, 192));
 			}
 			else if (NewColour == "Orange")
 			{
-				Colour = (Brush)new SolidBrush(Color.FromArgb(255, 255, 128, 32));
-				Colour80 = (Brush)new SolidBrush(Color.FromArgb(204, 255, 128, 32));
-				Colour60 = (Brush)new SolidBrush(Color.FromArgb(153, 255, 128, 32));
-				Colour40 = (Brush)new SolidBrush(Color.FromArgb(102, 255, 128, 32));
-				Colour20 = (Brush)new SolidBrush(Color.FromArgb(51, 255, 128, 32));
+				Colour = new SolidBrush(Color.FromArgb(255, 255, 128, 32));
+				Colour80 = new SolidBrush(Color.FromArgb(204, 255, 128, 32));
+				Colour60 = new SolidBrush(Color.FromArgb(153, 255, 128, 32));
+				Colour40 = new SolidBrush(Color.FromArgb(102, 255, 128, 32));
+				Colour20 = new SolidBrush(Color.FromArgb(51, 255, 128, 32));
 			}
 			else if (NewColour == "Gray")
 			{
-				Colour = (Brush)new SolidBrush(Color.FromArgb(255, 128, 128, 128));
-				Colour80 = (Brush)new SolidBrush(Color.FromArgb(204, 128, 128, 128));
-				Colour60 = (Brush)new SolidBrush(Color.FromArgb(153, 128, 128, 128));
-				Colour40 = (Brush)new SolidBrush(Color.FromArgb(102, 128, 128, 128));
-				Colour20 = (Brush)new SolidBrush(Color.FromArgb(51, 128, 128, 128));
+				Colour = new SolidBrush(Color.FromArgb(255, 128, 128, 128));
+				Colour80 = new SolidBrush(Color.FromArgb(204, 128, 128, 128));
+				Colour60 = new SolidBrush(Color.FromArgb(153, 128, 128, 128));
+				Colour40 = new SolidBrush(Color.FromArgb(102, 128, 128, 128));
+				Colour20 = new SolidBrush(Color.FromArgb(51, 128, 128, 128));
 			}
 			else if (NewColour == "Green")
 			{
-				Colour = (Brush)new SolidBrush(Color.FromArgb(255, 64, 255, 64));
-				Colour80 = (Brush)new SolidBrush(Color.FromArgb(204, 64, 255, 64));
-				Colour60 = (Brush)new SolidBrush(Color.FromArgb(153, 64, 255, 64));
-				Colour40 = (Brush)new SolidBrush(Color.FromArgb(102, 64, 255, 64));
-				Colour20 = (Brush)new SolidBrush(Color.FromArgb(51, 64, 255, 64));
+				Colour = new SolidBrush(Color.FromArgb(255, 64, 255, 64));
+				Colour80 = new SolidBrush(Color.FromArgb(204, 64, 255, 64));
+				Colour60 = new SolidBrush(Color.FromArgb(153, 64, 255, 64));
+				Colour40 = new SolidBrush(Color.FromArgb(102, 64, 255, 64));
+				Colour20 = new SolidBrush(Color.FromArgb(51, 64, 255, 64));
 			}
 			else if (NewColour == "Red")
 			{
-				Colour = (Brush)new SolidBrush(Color.FromArgb(255, 255, 64, 64));
-				Colour80 = (Brush)new SolidBrush(Color.FromArgb(204, 255, 64, 64));
-				Colour60 = (Brush)new SolidBrush(Color.FromArgb(153, 255, 64, 64));
-				Colour40 = (Brush)new SolidBrush(Color.FromArgb(102, 255, 64, 64));
-				Colour20 = (Brush)new SolidBrush(Color.FromArgb(51, 255, 64, 64));
+				Colour = new SolidBrush(Color.FromArgb(255, 255, 64, 64));
+				Colour80 = new SolidBrush(Color.FromArgb(204, 255, 64, 64));
+				Colour60 = new SolidBrush(Color.FromArgb(153, 255, 64, 64));
+				Colour40 = new SolidBrush(Color.FromArgb(102, 255, 64, 64));
+				Colour20 = new SolidBrush(Color.FromArgb(51, 255, 64, 64));
 			}
 			else if (NewColour == "Blue")
 			{
-				Colour = (Brush)new SolidBrush(Color.FromArgb(255, 64, 64, 255));
-				Colour80 = (Brush)new SolidBrush(Color.FromArgb(204, 64, 64, 255));
-				Colour60 = (Brush)new SolidBrush(Color.FromArgb(153, 64, 64, 255));
-				Colour40 = (Brush)new SolidBrush(Color.FromArgb(102, 64, 64, 255));
-				Colour20 = (Brush)new SolidBrush(Color.FromArgb(51, 64, 64, 255));
+				Colour = new SolidBrush(Color.FromArgb(255, 64, 64, 255));
+				Colour80 = new SolidBrush(Color.FromArgb(204, 64, 64, 255));
+				Colour60 = new SolidBrush(Color.FromArgb(153, 64, 64, 255));
+				Colour40 = new SolidBrush(Color.FromArgb(102, 64, 64, 255));
+				Colour20 = new SolidBrush(Color.FromArgb(51, 64, 64, 255));
 			}
 		}
 
@@ -884,7 +884,7 @@ namespace VelroVel
 					{
 						if (PlayerSDPS > ToThousands)
 						{
-							Damage += " " + (Math.Round((Convert.ToDouble(PlayerSDPS) / 1000), 0)).ToString("N0") + "k sdps";
+							Damage += " " + (Math.Round((PlayerSDPS / 1000), 0)).ToString("N0") + "k sdps";
 						}
 						else
 						{
@@ -895,7 +895,7 @@ namespace VelroVel
 					{
 						if (PlayerSDPS > ToThousands)
 						{
-							Damage += " " + (Math.Round((Convert.ToDouble(PlayerSDPS) / 1000), 0)).ToString("N0") + "k";
+							Damage += " " + (Math.Round((PlayerSDPS / 1000), 0)).ToString("N0") + "k";
 						}
 						else
 						{
