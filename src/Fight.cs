@@ -60,7 +60,6 @@ namespace VelroVel {
             long Total = 0, FTT = 0, DTT = 0, PrimarySortNumber = 0;
             int Count = 0;
             float P = 0;
-            Dictionary<AttackType, long> Tst = new Dictionary<AttackType, long>();
 
             // Attacker 0 means everyone who hit the opponent. Any other value selects one
             // attacker's own damage.
@@ -2904,8 +2903,7 @@ namespace VelroVel {
                 if (MainScreen.Num2Class.ContainsKey(key))
                     ClassName = MainScreen.Num2Class[key].ToString();
                 string[] results = { CasterName, ClassName, CastCount.ToString(), InterruptCount.ToString(), FizzleCount.ToString(), ResistCount.ToString(), ReflectCount.ToString(), BlockedCount.ToString() };
-                ListViewItem Telp = new ListViewItem(results);
-                MainScreen.LV_Spells_Caster_Overview.Items.Add(Telp);
+                MainScreen.LV_Spells_Caster_Overview.Items.Add(new ListViewItem(results));
             }
         }
         public List<ListViewItem> CasterSpells(List<int> SelectedPlayerNumbers) {
@@ -3181,7 +3179,6 @@ namespace VelroVel {
             List<long> Values = new List<long>();
             List<long> Temp = new List<long>();
             List<long> Counts = new List<long>();
-            List<long> RVals = new List<long>();
             List<long> Masher = new List<long>();
 
             foreach (Damage CurrentDamage in MasterDamageList) {
@@ -3198,8 +3195,7 @@ namespace VelroVel {
             foreach (long entry in Values) {
                 // Values are narrowed to int before sorting, so the counts below are looked up by
                 // the narrowed value.
-                int TempVal = (int)entry;
-                Temp.Add((long)TempVal);
+                Temp.Add((int)entry);
             }
 
             Temp.Sort();
@@ -3213,7 +3209,6 @@ namespace VelroVel {
             List<long> Values = new List<long>();
             List<long> Temp = new List<long>();
             List<long> Counts = new List<long>();
-            List<long> RVals = new List<long>();
             List<long> Masher = new List<long>();
 
             foreach (Damage CurrentDamage in MasterDamageList)
@@ -3226,8 +3221,7 @@ namespace VelroVel {
                     }
 
             foreach (long entry in Values) {
-                int TempVal = (int)entry;
-                Temp.Add((long)TempVal);
+                Temp.Add((int)entry);
             }
 
             Temp.Sort();

@@ -382,7 +382,7 @@ namespace VelroVel
                 string Item = M.Groups["i"].Value, Quantity = "1";
                 int Space = Item.IndexOf(' ');
                 string First = Space > 0 ? Item.Substring(0, Space) : "";
-                if (First == "a" || First == "an" || int.TryParse(First, out int Count))
+                if (First == "a" || First == "an" || int.TryParse(First, out _))
                 {
                     Quantity = First == "a" || First == "an" ? "1" : First;
                     Item = Item.Substring(Space + 1);
