@@ -2912,7 +2912,7 @@ namespace VelroVel {
             int Count = 0, CTRCount = 0, RCount = 0;
             SpellStats myresults;
             foreach (int CurrentNumber in SelectedPlayerNumbers) {
-                string[] wtf;
+                string[] SpellRow;
                 Dict.Clear();
                 Count = 0;
                 CTRCount = 0;
@@ -2963,8 +2963,8 @@ namespace VelroVel {
                 ReturnList.Add(new ListViewItem(CurrentNumber.ToString()));
                 ReturnList[ReturnList.Count - 1].SubItems.Add(Count.ToString());
                 foreach (KeyValuePair<string, SpellStats> CurrentSpell in Dict) {
-                    wtf = new string[] { "   --- " + CurrentSpell.Key, CurrentSpell.Value.CastCount.ToString(), CurrentSpell.Value.InterruptCount.ToString(), CurrentSpell.Value.FizzleCount.ToString(), CurrentSpell.Value.ResistCount.ToString(), CurrentSpell.Value.ReflectCount.ToString(), CurrentSpell.Value.BlockedCount.ToString() };
-                    ReturnList.Add(new ListViewItem(wtf));
+                    SpellRow = new string[] { "   --- " + CurrentSpell.Key, CurrentSpell.Value.CastCount.ToString(), CurrentSpell.Value.InterruptCount.ToString(), CurrentSpell.Value.FizzleCount.ToString(), CurrentSpell.Value.ResistCount.ToString(), CurrentSpell.Value.ReflectCount.ToString(), CurrentSpell.Value.BlockedCount.ToString() };
+                    ReturnList.Add(new ListViewItem(SpellRow));
                 }
             }
             return ReturnList;
@@ -2979,17 +2979,17 @@ namespace VelroVel {
                 int XCount = (int)Count0 + 1;
                 ReturnList.Add(new ListViewItem(XCount.ToString()));
                 foreach (int Player in SelectedPlayers) {
-                    string Thing = "";
+                    string SpellsCast = "";
                     if (IndividualSpellList.ContainsKey(Player))
                         foreach (Spell Spelly in IndividualSpellList[Player])
                             if (Spelly.CastTime == Start + Count0) {
-                                if (Thing == "")
-                                    Thing = Spelly.SpellName + Spelly.Extra;
+                                if (SpellsCast == "")
+                                    SpellsCast = Spelly.SpellName + Spelly.Extra;
                                 else {
-                                    Thing = Thing + ", " + Spelly.SpellName + Spelly.Extra;
+                                    SpellsCast = SpellsCast + ", " + Spelly.SpellName + Spelly.Extra;
                                 }
                             }
-                    ReturnList[ReturnList.Count - 1].SubItems.Add(Thing);
+                    ReturnList[ReturnList.Count - 1].SubItems.Add(SpellsCast);
                 }
             }
             return ReturnList;
@@ -3142,44 +3142,44 @@ namespace VelroVel {
             return Values;
         }
         public List<AttackType> GetAtkTypes(int player) {
-            List<AttackType> AListB = new List<AttackType>();
+            List<AttackType> AtkTypes = new List<AttackType>();
             if (player == 0) {
                 foreach (Damage CurrentDamage in MasterDamageList)
-                    if (CurrentDamage.Attacker != Opponent && !AListB.Contains(CurrentDamage.AType))
-                        AListB.Add(CurrentDamage.AType);
+                    if (CurrentDamage.Attacker != Opponent && !AtkTypes.Contains(CurrentDamage.AType))
+                        AtkTypes.Add(CurrentDamage.AType);
             }
             else {
                 foreach (Damage CurrentDamage in MasterDamageList)
-                    if (CurrentDamage.Attacker == player && !AListB.Contains(CurrentDamage.AType))
-                        AListB.Add(CurrentDamage.AType);
+                    if (CurrentDamage.Attacker == player && !AtkTypes.Contains(CurrentDamage.AType))
+                        AtkTypes.Add(CurrentDamage.AType);
             }
-            return AListB;
+            return AtkTypes;
         }
         public List<AttackType> GetTankAtkTypes(int player) {
-            List<AttackType> AListB = new List<AttackType>();
+            List<AttackType> AtkTypes = new List<AttackType>();
             foreach (Damage CurrentDamage in MasterDamageList)
-                if (CurrentDamage.Opponent == player && !AListB.Contains(CurrentDamage.AType))
-                    AListB.Add(CurrentDamage.AType);
-            return AListB;
+                if (CurrentDamage.Opponent == player && !AtkTypes.Contains(CurrentDamage.AType))
+                    AtkTypes.Add(CurrentDamage.AType);
+            return AtkTypes;
         }
         public List<CriticalType> GetCritTypes(int player, AttackType at) {
-            List<CriticalType> CListB = new List<CriticalType>();
+            List<CriticalType> CritTypes = new List<CriticalType>();
             foreach (Damage CurrentDamage in MasterDamageList)
-                if (player == 0 && CurrentDamage.Opponent == Opponent && (at == AttackType.Total) && !CListB.Contains(CurrentDamage.CType))
-                    CListB.Add(CurrentDamage.CType);
-                else if (player == 0 && CurrentDamage.Opponent == Opponent && (at == CurrentDamage.AType) && !CListB.Contains(CurrentDamage.CType))
-                    CListB.Add(CurrentDamage.CType);
-                else if (CurrentDamage.Attacker == player && (at == AttackType.Total) && !CListB.Contains(CurrentDamage.CType))
-                    CListB.Add(CurrentDamage.CType);
-                else if (CurrentDamage.Attacker == player && CurrentDamage.AType == at && !CListB.Contains(CurrentDamage.CType))
-                    CListB.Add(CurrentDamage.CType);
-            return CListB;
+                if (player == 0 && CurrentDamage.Opponent == Opponent && (at == AttackType.Total) && !CritTypes.Contains(CurrentDamage.CType))
+                    CritTypes.Add(CurrentDamage.CType);
+                else if (player == 0 && CurrentDamage.Opponent == Opponent && (at == CurrentDamage.AType) && !CritTypes.Contains(CurrentDamage.CType))
+                    CritTypes.Add(CurrentDamage.CType);
+                else if (CurrentDamage.Attacker == player && (at == AttackType.Total) && !CritTypes.Contains(CurrentDamage.CType))
+                    CritTypes.Add(CurrentDamage.CType);
+                else if (CurrentDamage.Attacker == player && CurrentDamage.AType == at && !CritTypes.Contains(CurrentDamage.CType))
+                    CritTypes.Add(CurrentDamage.CType);
+            return CritTypes;
         }
         public List<long> GetPlayerHits(int player, AttackType at, CriticalType crit) {
             List<long> Values = new List<long>();
             List<long> Temp = new List<long>();
             List<long> Counts = new List<long>();
-            List<long> Masher = new List<long>();
+            List<long> ValuesAndCounts = new List<long>();
 
             foreach (Damage CurrentDamage in MasterDamageList) {
                 // A crit filter of 0 matches every critical type.
@@ -3200,16 +3200,16 @@ namespace VelroVel {
 
             Temp.Sort();
             for (int Count = 0; Count < Temp.Count; Count++) {
-                Masher.Add(Temp[Count]);
-                Masher.Add(Counts[Values.IndexOf(Temp[Count])]);
+                ValuesAndCounts.Add(Temp[Count]);
+                ValuesAndCounts.Add(Counts[Values.IndexOf(Temp[Count])]);
             }
-            return Masher;
+            return ValuesAndCounts;
         }
         public List<long> GetTankHits(int player, AttackType at) {
             List<long> Values = new List<long>();
             List<long> Temp = new List<long>();
             List<long> Counts = new List<long>();
-            List<long> Masher = new List<long>();
+            List<long> ValuesAndCounts = new List<long>();
 
             foreach (Damage CurrentDamage in MasterDamageList)
                 if ((player == CurrentDamage.Opponent) && (at == CurrentDamage.AType || at == AttackType.Total) && CurrentDamage.Value > 0)
@@ -3226,10 +3226,10 @@ namespace VelroVel {
 
             Temp.Sort();
             for (int Count = 0; Count < Temp.Count; Count++) {
-                Masher.Add(Temp[Count]);
-                Masher.Add(Counts[Values.IndexOf(Temp[Count])]);
+                ValuesAndCounts.Add(Temp[Count]);
+                ValuesAndCounts.Add(Counts[Values.IndexOf(Temp[Count])]);
             }
-            return Masher;
+            return ValuesAndCounts;
         }
         public List<string> ExportTankDetails(int player) {
             List<string> Attacks = new List<string>();
@@ -3291,7 +3291,7 @@ namespace VelroVel {
         public List<string> LiveTanking(int player) {
             List<string> Values = new List<string>();
             long TotalMelee = 0, LarHit = 0, SmlHit = 0, HitCnt = 0, Last12 = 0, Melees = 0, BegTimecount = 0;
-            double LvnTrg = 0, RecMelee = 0;
+            double Last12DPS = 0, AverageHit = 0;
             int Attacker = 0;
             foreach (Damage CurrentDamage in MasterDamageList)
                 if (CurrentDamage.Attacker == Opponent) {
@@ -3322,18 +3322,18 @@ namespace VelroVel {
             if (TotalMelee == 0)
                 Values.Add("X");
             else {
-                // The recent melee figure averages the last 12 seconds, or the shorter span since
+                // The 12-second DPS averages the last 12 seconds, or the shorter span since
                 // the first hit.
                 if (End - BegTimecount > 11)
-                    LvnTrg = Math.Round((double)Last12 / 12);
+                    Last12DPS = Math.Round((double)Last12 / 12);
                 else
-                    LvnTrg = Math.Round((double)Last12 / ((End - BegTimecount) + 1));
-                RecMelee = Math.Round((double)TotalMelee / HitCnt);
+                    Last12DPS = Math.Round((double)Last12 / ((End - BegTimecount) + 1));
+                AverageHit = Math.Round((double)TotalMelee / HitCnt);
                 double HitRatio = Math.Round((double)HitCnt / Melees * 100, 1);
                 Values.Add(TotalMelee.ToString());
-                Values.Add(LvnTrg.ToString());
+                Values.Add(Last12DPS.ToString());
                 Values.Add(SmlHit.ToString());
-                Values.Add(RecMelee.ToString());
+                Values.Add(AverageHit.ToString());
                 Values.Add(LarHit.ToString());
                 Values.Add(HitRatio.ToString() + "%");
                 Values.Add(Attacker.ToString());

@@ -183,7 +183,7 @@ namespace VelroVel
         public long DecapitateDamage = 0;
         public int DecapitateHits = 0;
         public long DoubleBowShotDamage = 0;
-        public int DoubleBowShowHits = 0;
+        public int DoubleBowShotHits = 0;
         public long FlurryDamage = 0;
         public int FlurryHits = 0;
         public long HeadshotDamage = 0;
@@ -197,7 +197,7 @@ namespace VelroVel
         public long RiposteDamage = 0;
         public int RiposteHits = 0;
         public long StrikethroughDamage = 0;
-        public int StriketrhoughHits = 0;
+        public int StrikethroughHits = 0;
         public long MaxHit = 0;
         public long MinHit = 0;
         public double DPS = 0;
@@ -327,7 +327,7 @@ namespace VelroVel
 
                     case SpecialType.Assassinate: AssassinateDamage += CurrentDamage.Value; AssassinateHits++; break;
                     case SpecialType.Decapitate: DecapitateDamage += CurrentDamage.Value; DecapitateHits++; break;
-                    case SpecialType.DoubleBowShot: DoubleBowShotDamage += CurrentDamage.Value; DoubleBowShowHits++; break;
+                    case SpecialType.DoubleBowShot: DoubleBowShotDamage += CurrentDamage.Value; DoubleBowShotHits++; break;
                     case SpecialType.Headshot: HeadshotDamage += CurrentDamage.Value; HeadshotHits++; break;
                     case SpecialType.Slay: SlayDamage += CurrentDamage.Value; SlayHits++; break;
                 }
@@ -342,7 +342,7 @@ namespace VelroVel
             }
             switch (CurrentDamage.STType)
             {
-                case StrikethroughType.Strikethrough:{ StrikethroughDamage += CurrentDamage.Value; StriketrhoughHits++; break; }
+                case StrikethroughType.Strikethrough:{ StrikethroughDamage += CurrentDamage.Value; StrikethroughHits++; break; }
             }
 
             if (CurrentDamage.FType == FlurryType.Flurry)
