@@ -59,8 +59,7 @@ namespace VelroVel
             if (line.Length < 26 || line[0] != '[' || line[25] != ']') return;
             Timestamp = ParseDateTime(line);
 
-            // Ticks are 100 ns units, so 10,000,000 ticks make one whole second.
-            TimeSec = Timestamp.Ticks / 10000000;
+            TimeSec = Timestamp.Ticks / TimeSpan.TicksPerSecond;
             Text = line.Substring(26);
             while (Text.StartsWith(" ")) { Text = Text.Substring(1); }
             FullLine = line;

@@ -209,7 +209,7 @@ namespace VelroVel
 
         /// <summary>
         /// Ties a pet to its owner; the owner becomes a tracked player and the pair gets the
-        /// combined name "<Owner> + pets".
+        /// combined name "&lt;Owner&gt; + pets".
         /// </summary>
         public void AddPet(int Pet, int Owner)
         {
